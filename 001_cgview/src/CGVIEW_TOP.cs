@@ -251,7 +251,7 @@ namespace cgview
         /// plain title. The Japanese text uses a wave dash as the separator and the English text
         /// uses a hyphen.
         /// </summary>
-        public void FileNameandTimer(Boolean docheck)
+        public void FileNameandTimer(bool docheck)
         {
             if (docheck)
             {

@@ -64,7 +64,7 @@ namespace cgview {
                 foreach(ParticleHistory ph in ep.Particle) {
                     // When the latch filter is on, only histories with Latch == 1 are drawn.
                     if(!vs.Latch || (vs.Latch && ph.Latch==1)) {
-                        Boolean bFlag = false;
+                        bool bFlag = false;
 
                         switch(vs.HistoryViewType) {
                             case 0:
@@ -214,7 +214,7 @@ namespace cgview {
         /// Kind 4 selects the photon settings and 5 the electron settings. Every other kind uses
         /// the positron settings.
         /// </summary>
-        private Boolean plotCheck(ParticleInfo pi) {
+        private bool plotCheck(ParticleInfo pi) {
             ViewSetting_Particle vsp;
             bool plotFlag = false;
 
@@ -234,9 +234,9 @@ namespace cgview {
             return plotFlag;
 
         }
-        private Boolean plotPoint(ParticleInfo pi) {
+        private bool plotPoint(ParticleInfo pi) {
             ViewSetting_Particle vsp;
-            Boolean bFlag = false;
+            bool bFlag = false;
 
             switch(pi.Kind) {
                 case 4:  vsp = vs.Photon; break;
@@ -257,9 +257,9 @@ namespace cgview {
             }
             return bFlag;
         }
-        private Boolean plotsToLine(ParticleInfo pi, ParticleInfo pi2, Vector3d ps, Vector3d pe) {
+        private bool plotsToLine(ParticleInfo pi, ParticleInfo pi2, Vector3d ps, Vector3d pe) {
             ViewSetting_Particle vsp;
-            Boolean bFlag = false;
+            bool bFlag = false;
 
             switch(pi.Kind) {
                 case 4:  vsp = vs.Photon; break;

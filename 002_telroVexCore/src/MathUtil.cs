@@ -334,15 +334,14 @@ namespace telroVex.Core
         }
 
         /// <summary>
-        /// Intended result: every common divisor of all values, counting up from 1. 1 is always
-        /// included.
+        /// Every common divisor of all values, counting up from 1. 1 is always included.
         /// </summary>
         public static List<int> CommonDivisor(params int[] ip) {
             try
             {
                 List<int> RetVal = new List<int>();
-                // mi is taken from ArrayUtil.MinValueIndex and used as the loop limit.
-                int mi = ArrayUtil.MinValueIndex(ip);
+                // The smallest value is the loop limit: no larger number divides it.
+                int mi = ip[ArrayUtil.MinValueIndex(ip)];
                 RetVal.Add(1);
                 for (int n = 2; n <= mi; n++)
                 {

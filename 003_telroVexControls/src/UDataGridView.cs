@@ -1,29 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using telroVex.core;
+using telroVex.Core;
 using System.ComponentModel;
 using System.Drawing;
 
-namespace telroVex.Controls
+namespace telroVex.Core
 {
-  /// <summary>
-  /// Event data for a dropdown cell change: the cell's column and row, plus the chosen item and its
-  /// index (-1 and null when the cell was cleared).
-  /// </summary>
-  public class UDataGridViewCellEventArgs : DataGridViewCellEventArgs
-  {
-    public int SelectedIndex;
-    public object SelectedItem;
-
-    public UDataGridViewCellEventArgs(int columnIndex, int rowIndex, int selectedIndex, object selectedItem)
-      : base(columnIndex, rowIndex)
-    {
-      this.SelectedIndex = selectedIndex;
-      this.SelectedItem = selectedItem;
-    }
-  }
-
   /// <summary>
   /// Spreadsheet-like grid. It numbers row headers, copies and pastes tab-separated blocks, inserts
   /// and deletes rows, and exchanges all cell values as text. A dropdown value travels as its item

@@ -6,7 +6,7 @@ using telroVex.Utility;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 
-namespace telroVex.Controls
+namespace telroVex.Utility
 {
     public class UGLControl : OpenTK.GLControl
     {

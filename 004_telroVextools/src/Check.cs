@@ -1,14 +1,34 @@
 using System;
 
-using telroVex.core;
+using telroVex.Core;
 
-namespace telroVex.tools
+namespace telroVex.Core
 {
 	/// <summary>
 	/// 入力値をチェックする
 	/// </summary>
 	public class Check
 	{
+		/// <summary>エラー表示の頭にパラメータ名を付ける</summary>
+		/// <param name="paramName">パラメータ名（エラー表示に使用）</param>
+		/// <returns>パラメータ名を示すメッセージの頭</returns>
+		public static string MsgParam( string paramName )
+		{
+			return "[" + paramName + "] ";
+		}
+
+		/// <summary>ファイルが存在するか</summary>
+		/// <param name="paramName">パラメータ名（エラー表示に使用）</param>
+		/// <param name="fileName">チェックしたいファイル名</param>
+		public static void FileExist( string paramName, string fileName )
+		{
+			if( ! System.IO.File.Exists( fileName ) )
+			{
+				throw new ArgumentException( "ファイルが存在しません。 "
+					+ "file = " + fileName, paramName );
+			}
+		}
+
 		/// <summary>テキストが入っているか</summary>
 		/// <param name="paramName">パラメータ名（エラー表示に使用）</param>
 		/// <param name="value">チェックしたい文字列</param>

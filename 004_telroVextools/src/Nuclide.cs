@@ -1,33 +1,64 @@
 using System;
+using System.Collections.Generic;
 
-using telroVex.core;
+using telroVex.Core;
 
-namespace telroVex.tools
+namespace telroVex.Core
 {
 	/// <summary>核種情報</summary>
 	public class Nuclide
 	{
 		/// <summary>核種番号 ＝ 元素番号*10000 + 質量数*10 + 異性体番号</summary>
-		public int NuclNo;
+		public int No;
 
 		/// <summary>整数値で生成</summary>
 		/// <param name="nNo">核種番号</param>
 		public Nuclide( int nNo )
 		{
-			NuclNo = nNo;
+			No = nNo;
+		}
+
+		/// <summary>半減期[s]</summary>
+		public double HalfLife;
+
+		/// <summary>放出エネルギーと放出率（光子1～3、β1～2、電子1～2、α、自発核分裂）</summary>
+		public List<RadiateEner> Photon1 = new List<RadiateEner>(), Photon2 = new List<RadiateEner>(), Photon3 = new List<RadiateEner>();
+		public List<RadiateEner> Beta1 = new List<RadiateEner>(), Beta2 = new List<RadiateEner>();
+		public List<RadiateEner> Electron1 = new List<RadiateEner>(), Electron2 = new List<RadiateEner>();
+		public List<RadiateEner> Alpha = new List<RadiateEner>(), SPFission = new List<RadiateEner>();
+
+		/// <summary>核種番号と半減期で生成</summary>
+		/// <param name="nNo">核種番号</param>
+		/// <param name="halfLife">半減期[s]</param>
+		public Nuclide( int nNo, double halfLife )
+		{
+			No = nNo;
+			HalfLife = halfLife;
+		}
+
+		/// <summary>核種番号が同じなら同じ核種</summary>
+		public override bool Equals( object obj )
+		{
+			Nuclide n = obj as Nuclide;
+			return n != null && n.No == No;
+		}
+
+		public override int GetHashCode()
+		{
+			return No;
 		}
 
 		/// <summary>核種表示名で生成</summary>
 		/// <param name="nName1">核種表示名</param>
 		public Nuclide( string nName1 )
 		{
-			NuclNo = Name1ToNo( nName1 );
+			No = NameToNo( nName1 );
 		}
 
 		/// <summary>核種表示名から核種番号に変換</summary>
 		/// <param name="nName1">核種表示名</param>
 		/// <returns>核種番号</returns>
-		public static int Name1ToNo( string nName1 )
+		public static int NameToNo( string nName1 )
 		{
 			try
 			{
