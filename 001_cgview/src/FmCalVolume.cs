@@ -214,27 +214,7 @@ namespace cgview
                     // A blank file name writes nothing.
                     if (FNAME.Trim() != "")
                     {
-                        //結果をファイル出力
-                        String line = "";
-                        StreamWriter f = new StreamWriter(FNAME);
-                        line = "Zone_No.,     average, x_direction, y_direction, z_direction";
-                        f.WriteLine(line);
-                        line = "        ,       (cm3),       (cm3),       (cm3),       (cm3)";
-                        f.WriteLine(line);
-                        for (int i = 0; i < zns.Count; i++)
-                        {
-                            // The first column is the mean of the three axis totals. The other
-                            // columns are written to the file unrounded beyond five significant
-                            // decimals.
-                            double ave = (zvdatas[zns[i].Name].GetVolume(0) + zvdatas[zns[i].Name].GetVolume(1) + zvdatas[zns[i].Name].GetVolume(2)) / 3;
-                            line = zns[i].Name.PadLeft(8) + ", " 
-                                + String.Format("{0:0.00000E+00}", ave) + ", "
-                                + String.Format("{0:0.00000E+00}", zvdatas[zns[i].Name].GetVolume(0)) + ", " 
-                                + String.Format("{0:0.00000E+00}", zvdatas[zns[i].Name].GetVolume(1)) + ", "
-                                + String.Format("{0:0.00000E+00}", zvdatas[zns[i].Name].GetVolume(2));
-                            f.WriteLine(line);
-                        }
-                        f.Close();
+                        WriteVolume(FNAME);
                     }
                 }
             }
@@ -251,6 +231,33 @@ namespace cgview
                     throw new Exception(String.Format("Error in writing Volume File {0})\n\n{1}", Path.GetFileName(FNAME), exp.ToString()));
                 }
             }
+        }
+        /// <summary>
+        /// 結果をCSVファイルに書き出す
+        /// </summary>
+        private void WriteVolume(String FNAME)
+        {
+            //結果をファイル出力
+            String line = "";
+            StreamWriter f = new StreamWriter(FNAME);
+            line = "Zone_No.,     average, x_direction, y_direction, z_direction";
+            f.WriteLine(line);
+            line = "        ,       (cm3),       (cm3),       (cm3),       (cm3)";
+            f.WriteLine(line);
+            for (int i = 0; i < zns.Count; i++)
+            {
+                // The first column is the mean of the three axis totals. The other
+                // columns are written to the file unrounded beyond five significant
+                // decimals.
+                double ave = (zvdatas[zns[i].Name].GetVolume(0) + zvdatas[zns[i].Name].GetVolume(1) + zvdatas[zns[i].Name].GetVolume(2)) / 3;
+                line = zns[i].Name.PadLeft(8) + ", " 
+                    + String.Format("{0:0.00000E+00}", ave) + ", "
+                    + String.Format("{0:0.00000E+00}", zvdatas[zns[i].Name].GetVolume(0)) + ", " 
+                    + String.Format("{0:0.00000E+00}", zvdatas[zns[i].Name].GetVolume(1)) + ", "
+                    + String.Format("{0:0.00000E+00}", zvdatas[zns[i].Name].GetVolume(2));
+                f.WriteLine(line);
+            }
+            f.Close();
         }
          /// <summary>
         /// Backgroundworkerによる計算について。
@@ -553,7 +560,12 @@ namespace cgview
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             //中断したかどうかを見て表示を変更
-            if (e.Cancelled == true)
+            // A field that Check rejects ends the worker with e.Error, and no pass has run.
+            if (e.Error != null)
+            {
+                lstCalVolumeList.Items.Add(e.Error.Message);
+            }
+            else if (e.Cancelled == true)
             {
                 if (rootForm.Language_Japnanes)
                 {

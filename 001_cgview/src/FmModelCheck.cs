@@ -73,8 +73,6 @@ namespace cgview
                 this.errPoint = new List<OpenTK.Vector3d>();
                 this.IsChecking = false;
                 this.contShowGeo = true;
-                // Load later replaces this value with rootForm.ep.MaxRange(), so the camera
-                // distance and axis length follow rootForm.ep.
                 this.boxRange = this.zns.MaxRange();
             }
             catch
@@ -170,7 +168,6 @@ namespace cgview
             try
             {
                 this.glc.Width = this.ClientSize.Width;
-                this.boxRange = this.rootForm.ep.MaxRange();
                 // The camera distance equals the model range, so the whole model fits in view.
                 this.glc.EyeLen = this.boxRange * 1.0;
             }
@@ -548,8 +545,9 @@ namespace cgview
                             }
                         }
                     }
-                    // The button text and Close are restored whether the loop ended or was
-                    // stopped.
+                    // The flag, the button text and Close are restored whether the loop ended or
+                    // was stopped.
+                    this.IsChecking = false;
                     if (this.rootForm.Language_Japnanes)
                     {
                         this.btnStart.Text = "開始";
