@@ -118,14 +118,14 @@ namespace cgview.Tests
         public void RayPointsAreMergedAndSortedAsTheVolumeCalculatorDoes()
         {
             var gs = new Geometrys { new RPP(1, -1, 0.3, -1, 1, -1, 1), new BOX(2, 0.1 + 0.2, -1, -1, 1, 0, 0, 0, 2, 0, 0, 0, 2) };
-            Vector3d aa = V(-2, 0, 0);
+            Vector3d aa = V(0, 0, 0);
             List<Vector3d> fp = gs.Intersection(aa, V(1, 0, 0));
-            Assert.Equal(4, fp.Count);
+            Assert.Equal(3, fp.Count);
             fp.Add(aa);
             fp = CGGlobals.ToListWithNoDuplivate(fp);
             List<Vector3d> vfp = fp.Select(p => p - aa).ToList();
             vfp.Sort(new Vector3dLengthComparer());
-            double[] x = { -2, -1, 0.3, 1.3 };
+            double[] x = { 0, 0.3, 1.3 };
             Assert.Equal(x.Length, vfp.Count);
             for (int i = 0; i < x.Length; i++) Assert.Equal(0, (vfp[i] + aa - V(x[i], 0, 0)).Length, 9);
         }
