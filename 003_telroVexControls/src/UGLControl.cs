@@ -16,14 +16,30 @@ namespace telroVex.Utility
         private const double EYE_WIDTH = 0.364f;         //lineキャラクタサイズ  変更の場合は MakeChar もlineから再設定する事
 
         //マウスの基準座標（前位置）
-        System.Drawing.Point MousePoint;
+        public System.Drawing.Point MousePoint;
         /// <summary>
         /// The three flags are only ever 0 or 1 and select the current drag mode: L rotates, R
         /// zooms, M pans. The press handlers keep at most one of them set.
         /// </summary>
-        int MouseDownL;
-        int MouseDownM;
-        int MouseDownR;
+        public int MouseDownL;
+        public int MouseDownM;
+        public int MouseDownR;
+
+        //ドラッグ開始位置
+        public System.Drawing.Point MouseDownPoint;
+        /// <summary>
+        /// True while Shift is held during a drag: the drag then only marks the rectangle from
+        /// MouseDownPoint to MousePoint, and releasing the button zooms onto it.
+        /// </summary>
+        public bool ShiftKey;
+
+        /// <summary>
+        /// 0 parallel, 1 perspective; glResize builds the projection from it.
+        /// </summary>
+        public int Projection;
+
+        //座標軸の表示
+        public bool ShowAxis;
 
         //キャラクタ
         private int[, ,] CharLineNo;
@@ -78,6 +94,8 @@ namespace telroVex.Utility
             // The reference point is reset on every press so the first move does not jump by a
             // stale offset.
             MousePoint = new System.Drawing.Point(e.X, e.Y);
+            MouseDownPoint = MousePoint;
+            ShiftKey = (Control.ModifierKeys & Keys.Shift) == Keys.Shift;
 
             // Middle button, or left and right held together, means pan. The combined cases must
             // be tested before the single-button ones, or the second press would only add its own
@@ -123,8 +141,13 @@ namespace telroVex.Utility
             // Only one mode acts per move, in the order pan, then zoom, then rotate. Zoom
             // multiplies EyeLen by 1 - 0.0066 * dy: dragging down shrinks EyeLen and zooms in,
             // dragging up zooms out. For EyeLen to stay positive, one move event must stay under
-            // about 152 pixels downward.
-            if (MouseDownM == 1)
+            // about 152 pixels downward. With Shift held the drag only marks a rectangle.
+            ShiftKey = (Control.ModifierKeys & Keys.Shift) == Keys.Shift;
+            if (ShiftKey)
+            {
+                //範囲指定中は視点を動かさない
+            }
+            else if (MouseDownM == 1)
             {
                 double R = (EyeLen * 1.5);
                 // In a window at least as wide as it is tall, glResize spreads 2R units over
@@ -161,6 +184,12 @@ namespace telroVex.Utility
             // The reference point moves on every event, so every delta above is measured from the
             // previous event, not from the press.
             MousePoint = new System.Drawing.Point(e.X, e.Y);
+
+            //ドラッグ中は再描画
+            if (MouseDownL == 1 || MouseDownM == 1 || MouseDownR == 1)
+            {
+                this.Invalidate();
+            }
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -170,12 +199,26 @@ namespace telroVex.Utility
             // ends the drag rather than falling back to the remaining button.
             if (MouseDownL == 1 || MouseDownM == 1 || MouseDownR == 1)
             {
+                // A Shift drag pans the rectangle's centre to the middle of the control and zooms
+                // so that the rectangle's larger side fills it.
+                if (ShiftKey && e.X != MouseDownPoint.X && e.Y != MouseDownPoint.Y)
+                {
+                    double upp = EyeLen * 1.5 * 2.0 / Math.Min(this.ClientSize.Width, this.ClientSize.Height);
+                    double vx = (this.ClientSize.Width - (e.X + MouseDownPoint.X)) * 0.5 * upp;
+                    double vy = ((e.Y + MouseDownPoint.Y) - this.ClientSize.Height) * 0.5 * upp;
+                    matTranc = OpenTK.Matrix4d.Mult(matTranc, OpenTK.Matrix4d.CreateTranslation(vx, vy, 0));
+                    EyeLen *= Math.Max((double)Math.Abs(e.X - MouseDownPoint.X) / this.ClientSize.Width,
+                        (double)Math.Abs(e.Y - MouseDownPoint.Y) / this.ClientSize.Height);
+                }
                 MouseDownL = MouseDownM = MouseDownR = 0;
+                ShiftKey = false;
+                this.Invalidate();
             }
         }
         #endregion
 
         public UGLControl()
+            : base(new OpenTK.Graphics.GraphicsMode(32, 24, 8))  //ステンシルバッファ付き
         {
             // Direction also resets both matrices. MakeChar must run before any glText call,
             // because the stroke tables are empty until then.
@@ -257,6 +300,11 @@ namespace telroVex.Utility
                 // 150, giving x -200..200 and y -150..150.
                 double R = EyeLen * 1.5; //消失点にあるのカメラ位置からレンダリング中心迄の距離で要調整  
 
+                // In perspective the eye sits on the view axis at R / EYE_WIDTH, EYE_WIDTH being
+                // the tangent of half the view angle, so the plane through the origin is framed
+                // as in parallel projection.
+                double eye = R / EYE_WIDTH;
+
                 //スクリーンサイズ
                 if (this.ClientSize.Width >= this.ClientSize.Height)
                 {
@@ -265,19 +313,22 @@ namespace telroVex.Utility
                     // is then not clipped along the view direction at any rotation, at the cost of
                     // coarse depth-buffer precision.
                     double far = R * 100000;
-                    OpenTK.Graphics.OpenGL.GL.Ortho(-width, width, -R, R, -far, far);
+                    if (Projection == 1) OpenTK.Graphics.OpenGL.GL.Frustum(-width * 0.01, width * 0.01, -R * 0.01, R * 0.01, eye * 0.01, eye * 100);
+                    else OpenTK.Graphics.OpenGL.GL.Ortho(-width, width, -R, R, -far, far);
                 }
                 else
                 {
                     double height = R * this.ClientSize.Height / this.ClientSize.Width;
                     double far = R * 100000;
-                    OpenTK.Graphics.OpenGL.GL.Ortho(-R, R, -height, height, -far, far);
+                    if (Projection == 1) OpenTK.Graphics.OpenGL.GL.Frustum(-R * 0.01, R * 0.01, -height * 0.01, height * 0.01, eye * 0.01, eye * 100);
+                    else OpenTK.Graphics.OpenGL.GL.Ortho(-R, R, -height, height, -far, far);
                 }
 
                 // The modelview is rebuilt from identity on every call. Any transform a caller
                 // pushed before BeginPaint is discarded.
                 OpenTK.Graphics.OpenGL.GL.MatrixMode(MatrixMode.Modelview);
                 OpenTK.Graphics.OpenGL.GL.LoadIdentity();
+                if (Projection == 1) OpenTK.Graphics.OpenGL.GL.Translate(0, 0, -eye);  //視点位置
                 // Translation is multiplied in before rotation, so vertices are rotated first and
                 // then translated. Panning therefore moves along screen axes whatever the current
                 // rotation.
@@ -1515,7 +1566,14 @@ namespace telroVex.Utility
             YX,
             YZ,
             ZX,
-            ZY
+            ZY,
+            // The same six views under the names PrintString uses.
+            Top = XY,
+            TopRight = XZ,
+            Right = YX,
+            RightBottom = YZ,
+            Bottom = ZX,
+            Left = ZY
         }
 
         public enum TextAlign
@@ -1532,6 +1590,8 @@ namespace telroVex.Utility
             TopRight,
             MiddleRight,
             BottomRight,
+            center_center = MiddleCenter,
+            center_bottom = BottomCenter,
         }
 
 
