@@ -59,6 +59,14 @@ namespace telroVex.Utility
         //座標表示方向
         DirectionType directionType;
 
+        /// <summary>
+        /// OpenTK 1.1 on X11 never asks GLX for the stencil buffer of the mode, so a context
+        /// without one draws into this frame buffer with depth and stencil, copied to the window
+        /// at EndPaint.
+        /// </summary>
+        int stencilFbo, stencilColor, stencilDepth;
+        Size stencilSize;
+
         #endregion
 
 
@@ -262,6 +270,7 @@ namespace telroVex.Utility
             {
                 // The context must be current before any GL call so the calls go to this control.
                 this.MakeCurrent();
+                if (this.GraphicsMode.Stencil == 0) BindStencilTarget();
                 // Projection and modelview are rebuilt every frame, which is how mouse pan, zoom
                 // and rotation since the last frame take effect.
                 glResize();
@@ -275,9 +284,39 @@ namespace telroVex.Utility
         {
             try
             {
+                if (stencilFbo != 0)
+                {
+                    GL.BindFramebuffer(FramebufferTarget.ReadFramebuffer, stencilFbo);
+                    GL.BindFramebuffer(FramebufferTarget.DrawFramebuffer, 0);
+                    GL.BlitFramebuffer(0, 0, stencilSize.Width, stencilSize.Height, 0, 0, stencilSize.Width, stencilSize.Height,
+                        ClearBufferMask.ColorBufferBit, BlitFramebufferFilter.Nearest);
+                    GL.BindFramebuffer(FramebufferTarget.Framebuffer, 0);
+                }
                 this.SwapBuffers();
             }
             catch (Exception ex) { throw ex; }
+        }
+
+        //ステンシル付きの描画先を控えのサイズで用意して選ぶ
+        void BindStencilTarget()
+        {
+            if (stencilFbo == 0)
+            {
+                stencilFbo = GL.GenFramebuffer();
+                stencilColor = GL.GenRenderbuffer();
+                stencilDepth = GL.GenRenderbuffer();
+            }
+            GL.BindFramebuffer(FramebufferTarget.Framebuffer, stencilFbo);
+            if (stencilSize != this.ClientSize)
+            {
+                stencilSize = this.ClientSize;
+                GL.BindRenderbuffer(RenderbufferTarget.Renderbuffer, stencilColor);
+                GL.RenderbufferStorage(RenderbufferTarget.Renderbuffer, RenderbufferStorage.Rgba8, stencilSize.Width, stencilSize.Height);
+                GL.BindRenderbuffer(RenderbufferTarget.Renderbuffer, stencilDepth);
+                GL.RenderbufferStorage(RenderbufferTarget.Renderbuffer, RenderbufferStorage.Depth24Stencil8, stencilSize.Width, stencilSize.Height);
+                GL.FramebufferRenderbuffer(FramebufferTarget.Framebuffer, FramebufferAttachment.ColorAttachment0, RenderbufferTarget.Renderbuffer, stencilColor);
+                GL.FramebufferRenderbuffer(FramebufferTarget.Framebuffer, FramebufferAttachment.DepthStencilAttachment, RenderbufferTarget.Renderbuffer, stencilDepth);
+            }
         }
 
         #endregion
