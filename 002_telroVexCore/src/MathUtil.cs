@@ -154,7 +154,7 @@ namespace telroVex.Core
                     ARG = TH3 * TH3 * TH3 + K * K;
                     if (ARG == 0.0)
                     {
-                        TH = Math.Pow(-K, 1.0 / 3.0);
+                        TH = Math.Sign(-K) * Math.Pow(Math.Abs(-K), 1.0 / 3.0);
                         A1 = 2.0 * TH - PAB / 3.0;
                         A2 = -TH - PAB / 3.0;
                         return (new double[3] { A1, A2, A2 });
@@ -162,10 +162,9 @@ namespace telroVex.Core
                     if (ARG > 0.0)
                     {
                         A3 = Math.Sqrt(ARG);
-                        // Math.Pow returns NaN for a negative base with exponent 1/3, so -K+A3 or
-                        // -K-A3 below zero yields NaN, not a negative cube root.
-                        TH = Math.Pow(-K + A3, 1.0 / 3.0);
-                        A2 = Math.Pow(-K - A3, 1.0 / 3.0);
+                        // Math.Pow gives NaN for a negative base, so the cube roots keep the sign apart.
+                        TH = Math.Sign(-K + A3) * Math.Pow(Math.Abs(-K + A3), 1.0 / 3.0);
+                        A2 = Math.Sign(-K - A3) * Math.Pow(Math.Abs(-K - A3), 1.0 / 3.0);
                         A1 = TH + A2 - PAB / 3.0;
                         return (new double[1] { A1 });
                     }
