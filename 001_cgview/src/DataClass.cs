@@ -67,6 +67,26 @@ namespace cgview
             catch { throw; }
         }
         /// <summary>
+        /// 領域数に合わせてCGZoneを(1 + MAX_BODY)行×領域数列に取り直す。既存の値は重なる範囲で引き継ぐ
+        /// </summary>
+        /// <param name="zoneCount">領域数</param>
+        public void SetArrayByZone(int zoneCount)
+        {
+            try
+            {
+                string[,] zone = new string[1 + MAX_BODY, zoneCount];
+                for (int j = 0; j < zoneCount && j <= CGZone.GetUpperBound(1); j++)
+                {
+                    for (int k = 0; k <= MAX_BODY && k <= CGZone.GetUpperBound(0); k++)
+                    {
+                        zone[k, j] = CGZone[k, j];
+                    }
+                }
+                CGZone = zone;
+            }
+            catch { throw; }
+        }
+        /// <summary>
         /// EasyEGSの入力ファイル
         /// </summary>
         /// <param name="fName"></param>

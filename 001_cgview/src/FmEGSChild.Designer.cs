@@ -375,6 +375,7 @@ namespace cgview
             this.dgvGeom.RowHeadersDefaultCellStyle = dataGridViewCellStyle12;
             this.dgvGeom.RowTemplate.Height = 21;
             this.dgvGeom.ShowEditingIcon = false;
+            this.dgvGeom.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGRidView_Changed);
             // 
             // dgvZone
             // 
@@ -412,6 +413,7 @@ namespace cgview
             this.dgvZone.RowTemplate.Height = 21;
             this.dgvZone.ShowEditingIcon = false;
             this.dgvZone.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvZone_CellContentClick);
+            this.dgvZone.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGRidView_Changed);
             // 
             // label2
             // 

@@ -114,7 +114,7 @@ namespace cgview
                 this.pFileName = "";
                 // Fills both grids from an empty model. The form is not visible yet, so the
                 // Editing assignment inside SetForm leaves the flag and the title alone.
-                this.SetForm(new EGSInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE));
+                this.SetForm(new GeoInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE));
             }
             catch
             {
@@ -190,7 +190,7 @@ namespace cgview
         /// EGS情報をフォームに表示する
         /// </summary>
         /// <param name="ei">EGS情報</param>
-        public void SetForm(EGSInput ei)
+        public void SetForm(GeoInput ei)
         {
             int cnt = -1;
             try
@@ -219,14 +219,14 @@ namespace cgview
         /// </summary>
         /// <param name="iType">入力タイプ</param>
         /// <returns>EGS情報</returns>
-        public EGSInput GetForm(InputType iType)
+        public GeoInput GetForm(InputType iType)
         {
-            // cnt stays -1 only if creating the EGSInput fails. After that, an error selects tab 0
+            // cnt stays -1 only if creating the GeoInput fails. After that, an error selects tab 0
             // so the grids are shown.
             int cnt = -1;
             try
             {
-                EGSInput ei = new EGSInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE);
+                GeoInput ei = new GeoInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE);
                 cnt++;
                 // Validation runs before anything is read, so the first bad cell aborts the whole
                 // read with its message.
@@ -265,7 +265,7 @@ namespace cgview
             {
                 if (this.openGEODialog.ShowDialog() == DialogResult.OK)
                 {
-                    EGSInput ei = new EGSInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE);
+                    GeoInput ei = new GeoInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE);
                     ei.ReadCSV(this.openGEODialog.FileName);
                     this.SetForm(ei);
                     // The title changes only after the grids are filled, so a failed read keeps
@@ -342,7 +342,7 @@ namespace cgview
                 }
                 else
                 {
-                    EGSInput ei = this.GetForm(InputType.All);
+                    GeoInput ei = this.GetForm(InputType.All);
                     ei.WriteCSV(this.FileName);
                 }
                 return true;
@@ -365,7 +365,7 @@ namespace cgview
                 DialogResult result = this.saveGEODialog.ShowDialog(this);
                 if (result == DialogResult.OK)
                 {
-                    EGSInput ei = this.GetForm(InputType.All);
+                    GeoInput ei = this.GetForm(InputType.All);
                     ei.WriteCSV(this.saveGEODialog.FileName);
                     // The name changes only after the write has succeeded.
                     this.FileName = this.saveGEODialog.FileName;
@@ -981,7 +981,7 @@ namespace cgview
                     // if the read fails.
                     this.rootForm.geopath = Path.GetDirectoryName(fName);
                     string strExt = Path.GetExtension(fName);
-                    string Ext = strExt.Substring(1, strExt.Length - 1).ToUpper();
+                    string Ext = strExt.TrimStart('.').ToUpper();
                     GeoInput gi = new GeoInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE);
                     // ".csv" in any letter case is read as CSV, and every other extension goes to
                     // the fixed-width reader.
@@ -1336,6 +1336,8 @@ namespace cgview
                         sw.Close();
                         this.FileName = String.Format(fName);
                         this.rootForm.FileName = this.FileName;
+                        // The file now matches the grids, so the modified marker is cleared.
+                        this.Editing = false;
                     }
                 }
             }
