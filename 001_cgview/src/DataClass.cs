@@ -225,6 +225,8 @@ namespace cgview
             {
                 using (StreamWriter sw = new StreamWriter(fName))
                 {
+                    // ReadCSV first reads the body count and the zone count.
+                    sw.WriteLine(string.Format("{0},{1}", CGGeom.GetUpperBound(1) + 1, CGZone.GetUpperBound(1) + 1));
                     for (int i = 0; i <= CGGeom.GetUpperBound(1); i++)
                     {
                         // CSV columns hold the number before the keyword, which is the reverse of

@@ -228,8 +228,10 @@ namespace cgview
             {
                 GeoInput ei = new GeoInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE);
                 cnt++;
-                // Validation runs before anything is read, so the first bad cell aborts the whole
-                // read with its message.
+                // Trailing blank rows are dropped as a save drops them. Validation runs before
+                // anything is read, so the first bad cell aborts the whole read with its message.
+                this.TrimBlankRows(this.dgvGeom);
+                this.TrimBlankRows(this.dgvZone);
                 this.CheckCGModel();
                 ei.CGGeom = this.dgvGeom.GetMatrix();
                 ei.CGZone = this.dgvZone.GetMatrix();
@@ -392,7 +394,9 @@ namespace cgview
             {
                 // Validation comes first, so every body number and every checked parameter below
                 // parses. A row whose symbol is outside the list cannot reach this point, because
-                // the check rejects it.
+                // the check rejects it. Trailing blank rows are dropped first, as a save drops them.
+                this.TrimBlankRows(this.dgvGeom);
+                this.TrimBlankRows(this.dgvZone);
                 this.CheckCGModel();
                 Zones zs = new Zones();
                 // Grid columns 0 and 1 hold the number and the symbol. Parameters P(1), P(2), ...
@@ -710,6 +714,21 @@ namespace cgview
                         , Path.GetFileName(fileName), e.ToString()));
                 }
             }
+        }
+
+        /// <summary>
+        /// 末尾の空行(1列目と2列目が空の行)を削除する。1行目は残す
+        /// </summary>
+        /// <param name="dgv">グリッド</param>
+        private void TrimBlankRows(UDataGridView dgv)
+        {
+            int total = 0;
+            for (int cnt = dgv.RowCount - 1; cnt > 0; cnt--)
+            {
+                if (dgv.Cells(0, cnt).Trim() != "" || dgv.Cells(1, cnt).Trim() != "") { break; }
+                total++;
+            }
+            dgv.RowCount = dgv.RowCount - total;
         }
 
         /// <summary>

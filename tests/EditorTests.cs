@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using telroVex.Core;
+using telroVex.Utility;
+using Xunit;
+
+namespace cgview.Tests
+{
+    /// <summary>
+    /// The geometry editor (ファイル > 体系データ作成) driven through its own methods and handlers on
+    /// the program's UI thread. Its file dialogs and message boxes are modal, so the tests stop
+    /// short of them: a file is opened as btOpenFile_Click does after its dialog.
+    /// </summary>
+    public class EditorTests
+    {
+        static string Data(string f)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", f);
+        }
+
+        /// <summary>A shown editor holding a file read as btOpenFile_Click reads it.</summary>
+        static FmEGSChild Open(CGVIEW_TOP top, string file)
+        {
+            var f = new FmEGSChild(top);
+            f.FileName = "NEW1";
+            f.Show();
+            var gi = new GeoInput(top.iniCGView.MAX_BODY_IN_ZONE);
+            if (file.EndsWith(".csv")) gi.ReadCSVText(file);
+            else gi.ReadGEOText(file, top);
+            f.SetForm(gi);
+            return f;
+        }
+
+        /// <summary>Closes an editor without its save prompt.</summary>
+        static void Close(FmEGSChild f)
+        {
+            f.Editing = false;
+            f.Close();
+        }
+
+        static UDataGridView Grid(FmEGSChild f, string name)
+        {
+            return TestApp.Get<UDataGridView>(f, name);
+        }
+
+        static string Text(Zones zs)
+        {
+            return string.Join("; ", zs.Select(z => z.Material + ":" + string.Join(" OR ", z.Select(g => string.Join(" ", g)))))
+                + " | " + string.Join(" ", zs.Geoms.Select(g => g.Name() + g.Number + "(" + string.Join(",", g.Data) + ")"));
+        }
+
+        [Fact]
+        public void TextAndCsvSamplesFillTheGridsAlikeAndShowTheZonesGetZonesGives()
+        {
+            TestApp.Run(top =>
+            {
+                FmEGSChild csv = Open(top, Data("sample.csv"));
+                FmEGSChild f = Open(top, Data("sample.geo"));
+                Assert.Equal(Grid(csv, "dgvGeom").GetMatrix(), Grid(f, "dgvGeom").GetMatrix());
+                Assert.Equal(Grid(csv, "dgvZone").GetMatrix(), Grid(f, "dgvZone").GetMatrix());
+                Close(csv);
+                // The opened grids end in a blank row, which GetZones leaves out.
+                string zones = Text(f.GetZones());
+                Assert.StartsWith("1:3 OR 4; 2:2 -3; 0:1 -2 -4 | RPP1(-20,20,-20,20,-20,20) SPH2(0,0,0,10) RCC3(", zones);
+                // 立体の表示 writes the grids as a .pic and the main window reads it back.
+                TestApp.Click(f, "bhshowgeo_Click");
+                Assert.Equal(zones, Text(top.ep));
+                Close(f);
+            });
+        }
+
+        [Fact]
+        public void TheFormsModelReadsBackFromMakeInputAndWriteCsv()
+        {
+            TestApp.Run(top =>
+            {
+                FmEGSChild f = Open(top, Data("sample.geo"));
+                GeoInput gi = f.GetForm(FmEGSChild.InputType.All);
+                // SetArrayByZone keeps one material and MAX_BODY body slots for each of the 3 zones.
+                Assert.Equal(new[] { 1 + top.iniCGView.MAX_BODY_IN_ZONE, 3 }, new[] { gi.CGZone.GetLength(0), gi.CGZone.GetLength(1) });
+                string t = Path.GetTempFileName();
+                gi.MakeInput(t);
+                var back = new GeoInput(top.iniCGView.MAX_BODY_IN_ZONE);
+                back.ReadGEOText(t, top);
+                f.SetForm(back);
+                GeoInput again = f.GetForm(FmEGSChild.InputType.All);
+                Assert.Equal(gi.CGGeom, again.CGGeom);
+                Assert.Equal(gi.CGZone, again.CGZone);
+                // WriteCSV is what the close prompt saves; ReadCSV (FmOpen) reads it.
+                gi.WriteCSV(t);
+                back = new GeoInput(top.iniCGView.MAX_BODY_IN_ZONE);
+                back.ReadCSV(t);
+                Assert.Equal(gi.CGGeom, back.CGGeom);
+                Assert.Equal(gi.CGZone, back.CGZone);
+                Close(f);
+            });
+        }
+
+        [Fact]
+        public void ABadCellIsReportedAndNeitherShownNorSaved()
+        {
+            TestApp.Run(top =>
+            {
+                FmEGSChild f = Open(top, Data("sample.geo"));
+                UDataGridView geom = Grid(f, "dgvGeom");
+                EGSPict shown = top.ep;
+                geom.SetCells(0, 1, "2.5");
+                Exception ex = Assert.Throws<Exception>(() => TestApp.Click(f, "bhshowgeo_Click"));
+                Assert.Contains("No.2", ex.Message);
+                Assert.Contains("[2.5]", ex.Message);
+                Assert.Same(shown, top.ep);
+                geom.SetCells(0, 1, "2");
+                geom.SetCells(1, 2, "CYL");
+                // The check comes before the save dialog opens.
+                ex = Assert.Throws<Exception>(() => TestApp.Click(f, "btSaveFile_Click"));
+                Assert.Contains("[CYL]", ex.Message);
+                Assert.Throws<Exception>(() => f.GetZones());
+                Close(f);
+            });
+        }
+
+        [Fact]
+        public void EditingEitherGridMarksTheWindowAndLoadingClearsTheMark()
+        {
+            TestApp.Run(top =>
+            {
+                FmEGSChild f = Open(top, Data("sample.geo"));
+                GeoInput gi = f.GetForm(FmEGSChild.InputType.All);
+                Assert.False(f.Editing);
+                Grid(f, "dgvGeom").SetCells(2, 0, "-30");
+                Assert.True(f.Editing);
+                Assert.EndsWith("*", f.Text);
+                f.SetForm(gi);
+                Assert.False(f.Editing);
+                Assert.False(f.Text.EndsWith("*"));
+                Grid(f, "dgvZone").SetCells(0, 2, "3");
+                Assert.True(f.Editing);
+                Close(f);
+            });
+        }
+    }
+}
