@@ -160,6 +160,7 @@ namespace cgview
                             buf = "";
                         }
                     } // for j
+                    if (buf.Trim() != "") sw.WriteLine(buf);
                 } //using StreamWrier
             }
             catch (Exception ee)
@@ -353,6 +354,7 @@ namespace cgview
                         if (buf[i].Trim() != "") reads.Add(buf[i].Trim());
                     }
                 }
+                sr.Close();
 
                 // 長さの検査
                 int M = 0;
@@ -598,6 +600,7 @@ namespace cgview
                         if (buf[i].Trim() != "") reads.Add(buf[i].Trim());
                     }
                 }
+                sr.Close();
 
                 // 長さの検査
                 int M = 0;
