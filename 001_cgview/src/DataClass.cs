@@ -67,6 +67,26 @@ namespace cgview
             catch { throw; }
         }
         /// <summary>
+        /// 領域数に合わせてCGZoneを(1 + MAX_BODY)行×領域数列に取り直す。既存の値は重なる範囲で引き継ぐ
+        /// </summary>
+        /// <param name="zoneCount">領域数</param>
+        public void SetArrayByZone(int zoneCount)
+        {
+            try
+            {
+                string[,] zone = new string[1 + MAX_BODY, zoneCount];
+                for (int j = 0; j < zoneCount && j <= CGZone.GetUpperBound(1); j++)
+                {
+                    for (int k = 0; k <= MAX_BODY && k <= CGZone.GetUpperBound(0); k++)
+                    {
+                        zone[k, j] = CGZone[k, j];
+                    }
+                }
+                CGZone = zone;
+            }
+            catch { throw; }
+        }
+        /// <summary>
         /// EasyEGSの入力ファイル
         /// </summary>
         /// <param name="fName"></param>
@@ -140,6 +160,7 @@ namespace cgview
                             buf = "";
                         }
                     } // for j
+                    if (buf.Trim() != "") sw.WriteLine(buf);
                 } //using StreamWrier
             }
             catch (Exception ee)
@@ -205,6 +226,8 @@ namespace cgview
             {
                 using (StreamWriter sw = new StreamWriter(fName))
                 {
+                    // ReadCSV first reads the body count and the zone count.
+                    sw.WriteLine(string.Format("{0},{1}", CGGeom.GetUpperBound(1) + 1, CGZone.GetUpperBound(1) + 1));
                     for (int i = 0; i <= CGGeom.GetUpperBound(1); i++)
                     {
                         // CSV columns hold the number before the keyword, which is the reverse of
@@ -331,6 +354,7 @@ namespace cgview
                         if (buf[i].Trim() != "") reads.Add(buf[i].Trim());
                     }
                 }
+                sr.Close();
 
                 // 長さの検査
                 int M = 0;
@@ -576,6 +600,7 @@ namespace cgview
                         if (buf[i].Trim() != "") reads.Add(buf[i].Trim());
                     }
                 }
+                sr.Close();
 
                 // 長さの検査
                 int M = 0;
