@@ -103,7 +103,11 @@ namespace cgview
             {
                 for (int i = 0; i < list.Count; i++)
                 {
+                    // Mono's CheckedListBox unchecks an item whose text is replaced, so the check
+                    // is put back.
+                    bool check = chbCalVolumeResult.GetItemChecked(i);
                     chbCalVolumeResult.Items[i] = list[i];
+                    chbCalVolumeResult.SetItemChecked(i, check);
                 }
                 chbCalVolumeResult.Refresh();
             }
@@ -131,6 +135,7 @@ namespace cgview
 	            {
 	                // The list is rewritten from current totals before starting. Items are matched
 	                // to zones by index, so the list order must follow zns.
+	                bool check = chbCalVolumeResult.GetItemChecked(i);
 	                chbCalVolumeResult.Items[i] = zns[i].Name + " = "
 	                    + String.Format("{0: 0.0000E+00}", zvdatas[zns[i].Name].GetVolume(0)) + ","
 	                    + String.Format("{0: 0.0000E+00}", zvdatas[zns[i].Name].GetVolume(1)) + ","
@@ -138,6 +143,7 @@ namespace cgview
 	                    + String.Format("{0: 0.00000}", zvdatas[zns[i].Name].GetVolume(6)) + ", "
 	                    + String.Format("{0: 0.00000}", zvdatas[zns[i].Name].GetVolume(7)) + ", "
 	                    + String.Format("{0: 0.00000}", zvdatas[zns[i].Name].GetVolume(8));
+	                chbCalVolumeResult.SetItemChecked(i, check);
 	            }
 	            chbCalVolumeResult.Refresh();
 	            if (rootForm.Language_Japnanes)
