@@ -677,7 +677,7 @@ namespace cgview
 				}
 				vs.Latch = LatchFlg;
 				vs.HistoryViewData1 = HistoryStart;
-				vs.HistoryViewData2 = LastHtyRange;
+				vs.HistoryViewData2 = HistoryEnd;
 				vs.HistoryViewData3 = LastHtyRange;
 				// The animation flag drives the visible-life display, and its start, last and step
 				// values give the time window.
