@@ -48,6 +48,8 @@ namespace cgview.Tests
             Assert.Equal(1.0, pi.Weight);
             Assert.False(ep.EnableLife);
             Assert.Equal(0.0, ep.GetMaxLife());
+            foreach (var g in ep.Geoms) g.MakeSurface();
+            Assert.InRange(ep.MaxRange(), 30.0, 32.0);    // RCC 1: height 30, radius 10
         }
 
         [Fact]
