@@ -10,17 +10,17 @@ namespace cgview.Tests
 {
     public class ViewerTests
     {
-        static readonly string HolePic = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "viewer_hole.pic");
+        internal static readonly string HolePic = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "viewer_hole.pic");
 
         /// <summary>Loads a .pic through the reload handler, the load handler's code without its file dialog.</summary>
-        static void Load(CGVIEW_TOP top, string pic)
+        internal static void Load(CGVIEW_TOP top, string pic)
         {
             top.FileName = pic;
             TestApp.Click(top, "再読込ToolStripMenuItem_Click");
         }
 
         /// <summary>Paints the view and reads it back as 名前を付けて保存 does.</summary>
-        static Bitmap Frame(CGVIEW_TOP top)
+        internal static Bitmap Frame(CGVIEW_TOP top)
         {
             string f = Path.Combine(Path.GetTempPath(), "viewer_frame.png");
             top.glc.Refresh();
@@ -58,7 +58,7 @@ namespace cgview.Tests
             });
         }
 
-        static bool Any(Bitmap b, Func<int, int, bool> f)
+        internal static bool Any(Bitmap b, Func<int, int, bool> f)
         {
             for (int y = 0; y < b.Height; y += 2)
                 for (int x = 0; x < b.Width; x += 2)

@@ -1,0 +1,179 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using OpenTK;
+using UserClasses;
+using Xunit;
+
+namespace cgview.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void SettingsSaveRedrawsByZoneAndWritesTheIniTheNextStartReads()
+        {
+            TestApp.Run(top =>
+            {
+                ViewerTests.Load(top, ViewerTests.HolePic);
+                TestApp.Click(top, "xYToolStripMenuItem_Click");
+                Bitmap byBody = ViewerTests.Frame(top);
+                TestApp.Click(top, "設定AToolStripMenuItem_Click");
+                FmSetting fm = top.fmSetting;
+                var zone = TestApp.Get<RadioButton>(fm, "rbZoneShow");
+                var unit = TestApp.Get<ComboBox>(fm, "cmbMemoryUnit");
+                var last = TestApp.Get<TextBox>(fm, "txtHistoryLast");
+                var title = TestApp.Get<CheckBox>(fm, "cbTitleShow");
+                string unit0 = unit.Text, last0 = last.Text;
+                try
+                {
+                    zone.Checked = true;
+                    unit.Text = "mm";
+                    last.Text = "7";
+                    title.Checked = true;
+                    TestApp.Click(fm, "btSave_Click");
+                    Assert.Equal(1, top.vs.ShowKind);
+                    Assert.True(TestApp.Get<PictureBox>(top, "pictTitle").Visible);
+                    Bitmap byZone = ViewerTests.Frame(top);
+                    Assert.True(ViewerTests.Any(byBody, (x, y) => byBody.GetPixel(x, y) != byZone.GetPixel(x, y)));
+
+                    var ini = new IniCGView();
+                    ini.ReadIni(top);
+                    ViewSetting vs = ini.SetViewSetting(new ViewSetting());
+                    Assert.Equal(1, vs.ShowKind);
+                    Assert.Equal("mm", vs.MemoryUnit);
+                    Assert.Equal(7, vs.HistoryViewData2);
+                }
+                finally
+                {
+                    TestApp.Get<RadioButton>(fm, "rbGeometryShow").Checked = true;
+                    unit.Text = unit0;
+                    last.Text = last0;
+                    title.Checked = false;
+                    TestApp.Click(fm, "btSave_Click");
+                    fm.Close();
+                }
+                Assert.False(top.settinFormShow);
+            });
+        }
+
+        [Fact]
+        public void DisplaySettingsCheckWritesBackOnlyAfterOkAndReportsANonNumber()
+        {
+            TestApp.Run(top =>
+            {
+                var vs = new ViewSetting(top.ep);
+                using (var fm = new FmCGViewSetting())
+                {
+                    fm.SetForm(vs);
+                    TestApp.Get<TextBox>(fm, "txtLineWidth").Text = "3";
+                    fm.GetForm(vs);
+                    Assert.NotEqual(3, vs.LineWidth);
+                    TestApp.Click(fm, "btnOK_Click");
+                    fm.GetForm(vs);
+                    Assert.Equal(3, vs.LineWidth);
+
+                    TestApp.Get<TextBox>(fm, "txtTimeStep").Text = "1.x";
+                    TestApp.Click(fm, "btnOK_Click");
+                    var ex = Assert.Throws<ArgumentException>(() => fm.GetForm(vs));
+                    Assert.Equal("刻み値", ex.ParamName);
+                }
+            });
+        }
+
+        [Fact]
+        public void EyeSlotsSavedToTheFileComeBackAfterARestart()
+        {
+            TestApp.Run(top =>
+            {
+                top.glc.EyeLen = 7.5;
+                top.glc.matRotate = Matrix4d.RotateY(0.4);
+                top.glc.matTranc = Matrix4d.CreateTranslation(3, -1, 0);
+                TestApp.Click(top, "slot2Save_Click");
+                TestApp.Click(top, "視点110のファイル保存0ToolStripMenuItem_Click");
+                using (var next = new CGVIEW_TOP())
+                {
+                    next.Show();
+                    TestApp.Click(next, "視点110のファイル読込1ToolStripMenuItem_Click");
+                    TestApp.Click(next, "slot2Load_Click");
+                    Assert.Equal(7.5, next.glc.EyeLen);
+                    Assert.Equal(Matrix4d.RotateY(0.4), next.glc.matRotate);
+                    Assert.Equal(Matrix4d.CreateTranslation(3, -1, 0), next.glc.matTranc);
+                    Assert.True(next.iniCGView.MyEyePos[8] < 0);
+                    next.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void TheViewIsSavedInTheFormatItsExtensionNamesAtTheControlsSize()
+        {
+            TestApp.Run(top =>
+            {
+                string dir = Path.GetTempPath();
+                string[] files = { "settings_view.png", "settings_view.bmp", "settings_view.xyz" };
+                top.glc.Refresh();
+                top.glc.MakeCurrent();
+                foreach (string f in files)
+                {
+                    File.Delete(Path.Combine(dir, f));
+                    TestApp.Call(top, "getOPENGL_Map", Path.Combine(dir, f));
+                }
+                using (var png = new Bitmap(Path.Combine(dir, files[0])))
+                using (var bmp = new Bitmap(Path.Combine(dir, files[1])))
+                {
+                    Assert.Equal(ImageFormat.Png, png.RawFormat);
+                    Assert.Equal(ImageFormat.Bmp, bmp.RawFormat);
+                    Assert.Equal(top.glc.ClientSize, png.Size);
+                }
+                Assert.False(File.Exists(Path.Combine(dir, files[2])));
+            });
+        }
+
+        [Fact]
+        public void ExitWritesTheDialogFoldersThatTheNextStartReads()
+        {
+            TestApp.Run(top =>
+            {
+                string ini = Path.Combine(top.exepath, "cgview_path.ini");
+                string geo = Path.GetTempPath().TrimEnd('/');
+                using (var w = new CGVIEW_TOP())
+                {
+                    w.Show();
+                    w.geopath = geo;
+                    w.mappath = "";
+                    TestApp.Click(w, "終了ZToolStripMenuItem_Click");
+                    Assert.False(w.Visible);
+                }
+                try
+                {
+                    Assert.DoesNotContain("MapPath", File.ReadAllText(ini));
+                    using (var next = new CGVIEW_TOP())
+                    {
+                        Assert.Equal(geo, next.geopath);
+                        Assert.Equal(Directory.GetParent(next.exepath).ToString(), next.mappath);
+                        next.Close();
+                    }
+                }
+                finally
+                {
+                    File.Delete(ini);
+                }
+            });
+        }
+
+        [Fact]
+        public void BothHelpFilesLieBesideTheProgram()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string chm in new[] { "cgview.chm", "cgview_e.chm" })
+            {
+                byte[] head = File.ReadAllBytes(Path.Combine(dir, chm)).Take(4).ToArray();
+                Assert.Equal("ITSF", Encoding.ASCII.GetString(head));
+            }
+        }
+    }
+}
