@@ -781,7 +781,7 @@ namespace cgview
             // The view is saved to a bitmap beside the executable and read back. The page is then
             // scaled by the smaller of the two ratios so it keeps its aspect and fits inside the
             // margins.
-            string fn1 = path + "\\Image_temp.bmp";
+            string fn1 = Path.Combine(path, "Image_temp.bmp");
             getOPENGL_Map(fn1);
 
             System.Drawing.Image im = System.Drawing.Image.FromFile(fn1);
