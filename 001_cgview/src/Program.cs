@@ -13,6 +13,8 @@ namespace cgview
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Windows shows an error that a handler passes on; Mono would close the window instead.
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message);
             Application.Run(new CGVIEW_TOP());
         }
     }
