@@ -43,6 +43,13 @@ namespace cgview.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
+            // The runner unloads this domain at the end, aborting a thread it finds running; the
+            // program would show that abort from its handlers, so its loop is ended first.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                if (top != null) top.BeginInvoke((Action)Application.ExitThread);
+                ui.Join(TimeSpan.FromSeconds(10));
+            };
             for (int i = 0; i < 1200 && startError == null; i++)
             {
                 top = Application.OpenForms.OfType<CGVIEW_TOP>().FirstOrDefault();

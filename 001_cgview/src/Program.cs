@@ -13,8 +13,12 @@ namespace cgview
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // Windows shows an error that a handler passes on; Mono would close the window instead.
-            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message);
+            // Windows shows an error that a handler passes on (a thread's abort aside); Mono would
+            // close the window instead.
+            Application.ThreadException += (s, e) =>
+            {
+                if (!(e.Exception is System.Threading.ThreadAbortException)) MessageBox.Show(e.Exception.Message);
+            };
             Application.Run(new CGVIEW_TOP());
         }
     }
