@@ -28,12 +28,15 @@ namespace cgview.Tests
                 var last = TestApp.Get<TextBox>(fm, "txtHistoryLast");
                 var title = TestApp.Get<CheckBox>(fm, "cbTitleShow");
                 string unit0 = unit.Text, last0 = last.Text;
+                var photon = fm.GetType().GetField("photonColor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                object photon0 = photon.GetValue(fm);
                 try
                 {
                     zone.Checked = true;
                     unit.Text = "mm";
                     last.Text = "7";
                     title.Checked = true;
+                    photon.SetValue(fm, Color.FromArgb(10, 20, 30));
                     TestApp.Click(fm, "btSave_Click");
                     Assert.Equal(1, top.vs.ShowKind);
                     Assert.True(TestApp.Get<PictureBox>(top, "pictTitle").Visible);
@@ -46,6 +49,7 @@ namespace cgview.Tests
                     Assert.Equal(1, vs.ShowKind);
                     Assert.Equal("mm", vs.MemoryUnit);
                     Assert.Equal(7, vs.HistoryViewData2);
+                    Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), vs.Photon.Color.ToArgb());
                 }
                 finally
                 {
@@ -53,6 +57,7 @@ namespace cgview.Tests
                     unit.Text = unit0;
                     last.Text = last0;
                     title.Checked = false;
+                    photon.SetValue(fm, photon0);
                     TestApp.Click(fm, "btSave_Click");
                     fm.Close();
                 }

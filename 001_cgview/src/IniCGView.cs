@@ -184,16 +184,16 @@ namespace cgview
 					aParticleView[j].OnOff = iniF.ReadBool("ParticleView" + Convert.ToString(j), "OnOff", true);
 					aParticleView[j].LineKind = iniF.ReadInteger("ParticleView" + Convert.ToString(j), "LineKind", 0);
 					aParticleView[j].LineWidth = iniF.ReadInteger("ParticleView" + Convert.ToString(j), "LineWidth", 1);
-					// Colours are stored by name. A name that Color.FromName does not know gives
-					// an unknown colour rather than an exception.
-					aParticleView[j].Color = Color.FromName(iniF.ReadString("ParticleView" + Convert.ToString(j), "Color", C_PARTICLE_COLOR[j].Name));
+					// Colours are read back through the Color type converter that WriteIni writes
+					// them with, by name or by their values.
+					aParticleView[j].Color = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromString(iniF.ReadString("ParticleView" + Convert.ToString(j), "Color", C_PARTICLE_COLOR[j].Name));
 					aParticleView[j].EnergyRange = iniF.ReadBool("ParticleView" + Convert.ToString(j), "EgyRange", false);
 					aParticleView[j].EnergyStart = (float)iniF.ReadFloat("ParticleView" + Convert.ToString(j), "EgyRangeS", 0.0F);
 					aParticleView[j].EnergyEnd = (float)iniF.ReadFloat("ParticleView" + Convert.ToString(j), "EgyRangeE", 1E+15F);
 				}
 
-				BackColor = Color.FromName(iniF.ReadString("GroundColor", "Back", "Black"));
-				ForeColor = Color.FromName(iniF.ReadString("GroundColor", "Fore", "White"));
+				BackColor = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromString(iniF.ReadString("GroundColor", "Back", "Black"));
+				ForeColor = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromString(iniF.ReadString("GroundColor", "Fore", "White"));
 				EventArgs e = new EventArgs();
 				AxisData = iniF.ReadInteger("AxisData", "OnOff", 1);
 				// The stored mode is applied by calling the menu click handlers, so the check
@@ -675,6 +675,9 @@ namespace cgview
 					vs.HistoryViewType = 0;
 					vs.History = false;
 				}
+				vs.Photon = new UserClasses.ViewSetting_Particle(aParticleView[4].Color, aParticleView[4].OnOff, aParticleView[4].LineWidth, aParticleView[4].EnergyRange, aParticleView[4].EnergyStart, aParticleView[4].EnergyEnd, aParticleView[4].LineKind);
+				vs.Electron = new UserClasses.ViewSetting_Particle(aParticleView[5].Color, aParticleView[5].OnOff, aParticleView[5].LineWidth, aParticleView[5].EnergyRange, aParticleView[5].EnergyStart, aParticleView[5].EnergyEnd, aParticleView[5].LineKind);
+				vs.Positron = new UserClasses.ViewSetting_Particle(aParticleView[6].Color, aParticleView[6].OnOff, aParticleView[6].LineWidth, aParticleView[6].EnergyRange, aParticleView[6].EnergyStart, aParticleView[6].EnergyEnd, aParticleView[6].LineKind);
 				vs.Latch = LatchFlg;
 				vs.HistoryViewData1 = HistoryStart;
 				vs.HistoryViewData2 = HistoryEnd;
