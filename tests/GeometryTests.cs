@@ -147,5 +147,33 @@ namespace cgview.Tests
             Assert.Equal(3.5, zv["Z1"].GetVolume(2));
             Assert.Equal(0.0, zv["Z1"].GetVolume(1));
         }
+        [Fact]
+        public void VolumeUpEnlargesTheBodiesAsItsCommentsWorkOut()
+        {
+            TestApp.Run(top =>
+            {
+                float rate = top.iniCGView.RevRate, value = top.iniCGView.RevValue;
+                top.iniCGView.RevRate = 0.1f;
+                top.iniCGView.RevValue = 1f;
+                try
+                {
+                    var gs = new Geometrys { new RPP(1, -10, 4, -1, 1, -1, 1), new RCC(2, 0, 0, 0, 0, 0, 10, 1), new SPH(3, 0, 0, 0, 5), new HAF(4, 0, 0, 1, 0) };
+                    gs[3].MakeSurface(50);
+                    Geometrys up = top.VolumeUp(gs);
+                    Assert.Equal(new[] { 1, 2, 3, 4 }, up.Select(g => g.Number).ToArray());
+                    Assert.Equal(-12.0, up[0].Data[0], 5);
+                    Assert.Equal(5.4, up[0].Data[1], 5);
+                    Assert.Equal(new[] { 0, 0, -2.0, 0, 0, 14, 2.1 }, up[1].Data.Select(d => Math.Round(d, 5)).ToArray());
+                    Assert.Equal(6.5, up[2].Data[3], 5);
+                    Assert.Equal(50.0, up[3].MaxLength);
+                    Assert.All(up, g => Assert.NotNull(g.Surf));
+                }
+                finally
+                {
+                    top.iniCGView.RevRate = rate;
+                    top.iniCGView.RevValue = value;
+                }
+            });
+        }
     }
 }
