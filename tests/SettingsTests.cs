@@ -37,6 +37,7 @@ namespace cgview.Tests
                     last.Text = "7";
                     title.Checked = true;
                     photon.SetValue(fm, Color.FromArgb(10, 20, 30));
+                    top.iniCGView.ViewColor1 = new[] { Color.Red, Color.Blue };
                     TestApp.Click(fm, "btSave_Click");
                     Assert.Equal(1, top.vs.ShowKind);
                     Assert.True(TestApp.Get<PictureBox>(top, "pictTitle").Visible);
@@ -50,6 +51,7 @@ namespace cgview.Tests
                     Assert.Equal("mm", vs.MemoryUnit);
                     Assert.Equal(7, vs.HistoryViewData2);
                     Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), vs.Photon.Color.ToArgb());
+                    Assert.Equal(new[] { Color.Red, Color.Blue }, ini.ViewColor1);
                 }
                 finally
                 {
@@ -58,6 +60,7 @@ namespace cgview.Tests
                     last.Text = last0;
                     title.Checked = false;
                     photon.SetValue(fm, photon0);
+                    top.iniCGView.ViewColor1 = new Color[0];
                     TestApp.Click(fm, "btSave_Click");
                     fm.Close();
                 }
