@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using telroVex.Core;
@@ -30,6 +31,19 @@ namespace cgview.Tests
             Assert.Equal("幅", ex.ParamName);
             Assert.Throws<ArgumentException>(() => Check.ConvIntPos("数", "0"));
             Assert.Equal("3", Check.ConvIntPos("数", " 3 "));
+        }
+
+        [Fact]
+        public void TryStrToColorReadsANameOrValuesAndRefusesOtherText()
+        {
+            Color c = Color.Empty;
+            Assert.True(StrUtil.TryStrToColor("Red", ref c));
+            Assert.Equal(Color.Red, c);
+            Assert.True(StrUtil.TryStrToColor(" 10, 20, 30", ref c));
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), c.ToArgb());
+            Assert.False(StrUtil.TryStrToColor("not a colour", ref c));
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), c.ToArgb());
+            Assert.False(StrUtil.TryStrToColor("not a colour"));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using telroVex.Core;
 using telroVex.Utility;
 using Xunit;
@@ -71,7 +72,7 @@ namespace cgview.Tests
         }
 
         [Fact]
-        public void TheFormsModelReadsBackFromMakeInputAndWriteCsv()
+        public void TheFormsModelReadsBackFromMakeInput()
         {
             TestApp.Run(top =>
             {
@@ -87,13 +88,46 @@ namespace cgview.Tests
                 GeoInput again = f.GetForm(FmEGSChild.InputType.All);
                 Assert.Equal(gi.CGGeom, again.CGGeom);
                 Assert.Equal(gi.CGZone, again.CGZone);
-                // WriteCSV is what the close prompt saves; ReadCSV (FmOpen) reads it.
-                gi.WriteCSV(t);
-                back = new GeoInput(top.iniCGView.MAX_BODY_IN_ZONE);
-                back.ReadCSV(t);
-                Assert.Equal(gi.CGGeom, back.CGGeom);
-                Assert.Equal(gi.CGZone, back.CGZone);
                 Close(f);
+            });
+        }
+
+        /// <summary>The menu's editor, with a file opened through its open button.</summary>
+        static FmEGSChild OpenFromMenu(CGVIEW_TOP top, string file)
+        {
+            TestApp.Click(top, "体系データ作成XToolStripMenuItem_Click");
+            FmEGSChild f = TestApp.Get<FmEGSChild>(top, "childForm");
+            using (TestApp.PickFile(TestApp.Get<OpenFileDialog>(f, "openGEODialog"), file))
+                TestApp.Click(f, "btOpenFile_Click");
+            return f;
+        }
+
+        [Fact]
+        public void TheClosePromptsYesSavesWhatTheOpenButtonReadsBackAndCancelKeepsTheOneEditor()
+        {
+            TestApp.Run(top =>
+            {
+                foreach (string ext in new[] { ".geo", ".csv" })
+                {
+                    string t = Path.Combine(Path.GetTempPath(), "editor_close" + ext);
+                    File.Copy(Data("sample" + ext), t, true);
+                    FmEGSChild f = OpenFromMenu(top, t);
+                    Grid(f, "dgvGeom").SetCells(4, 0, "-30");
+                    string edited = Text(f.GetZones());
+                    using (TestApp.Answer("Cancel")) f.Close();
+                    Assert.True(f.Visible);
+                    TestApp.Click(top, "体系データ作成XToolStripMenuItem_Click");
+                    Assert.Same(f, TestApp.Get<FmEGSChild>(top, "childForm"));
+                    using (TestApp.Answer("Yes")) f.Close();
+                    Assert.False(f.Visible);
+                    Assert.False(top.geoFormShow);
+
+                    FmEGSChild back = OpenFromMenu(top, t);
+                    Assert.NotSame(f, back);
+                    Assert.Equal(edited, Text(back.GetZones()));
+                    Assert.Contains("RPP1(-20,20,-30,20", edited);
+                    Close(back);
+                }
             });
         }
 
@@ -135,6 +169,14 @@ namespace cgview.Tests
                 Assert.False(f.Editing);
                 Assert.False(f.Text.EndsWith("*"));
                 Grid(f, "dgvZone").SetCells(0, 2, "3");
+                Assert.True(f.Editing);
+                // A row deleted through the grid's menu marks the window too.
+                f.SetForm(gi);
+                UDataGridView geom = Grid(f, "dgvGeom");
+                geom.ClearSelection();
+                geom.Rows[1].Selected = true;
+                TestApp.Call(geom, "miDelete_Click", geom, EventArgs.Empty);
+                Assert.Equal("RCC", geom.Cells(1, 1));
                 Assert.True(f.Editing);
                 Close(f);
             });

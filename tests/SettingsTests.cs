@@ -27,7 +27,8 @@ namespace cgview.Tests
                 var unit = TestApp.Get<ComboBox>(fm, "cmbMemoryUnit");
                 var last = TestApp.Get<TextBox>(fm, "txtHistoryLast");
                 var title = TestApp.Get<CheckBox>(fm, "cbTitleShow");
-                string unit0 = unit.Text, last0 = last.Text;
+                var titleText = TestApp.Get<TextBox>(fm, "txtTitle");
+                string unit0 = unit.Text, last0 = last.Text, title0 = titleText.Text;
                 var photon = fm.GetType().GetField("photonColor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 object photon0 = photon.GetValue(fm);
                 try
@@ -36,11 +37,14 @@ namespace cgview.Tests
                     unit.Text = "mm";
                     last.Text = "7";
                     title.Checked = true;
+                    // A line break as Mono's text box gives it: the title box shows both lines.
+                    titleText.Text = "one\ntwo";
                     photon.SetValue(fm, Color.FromArgb(10, 20, 30));
                     top.iniCGView.ViewColor1 = new[] { Color.Red, Color.Blue };
                     TestApp.Click(fm, "btSave_Click");
                     Assert.Equal(1, top.vs.ShowKind);
                     Assert.True(TestApp.Get<PictureBox>(top, "pictTitle").Visible);
+                    Assert.Equal(30, TestApp.Get<PictureBox>(top, "pictTitle").Height);
                     Bitmap byZone = ViewerTests.Frame(top);
                     Assert.True(ViewerTests.Any(byBody, (x, y) => byBody.GetPixel(x, y) != byZone.GetPixel(x, y)));
 
@@ -59,6 +63,7 @@ namespace cgview.Tests
                     unit.Text = unit0;
                     last.Text = last0;
                     title.Checked = false;
+                    titleText.Text = title0;
                     photon.SetValue(fm, photon0);
                     top.iniCGView.ViewColor1 = new Color[0];
                     TestApp.Click(fm, "btSave_Click");
@@ -88,6 +93,44 @@ namespace cgview.Tests
                     TestApp.Click(fm, "btnOK_Click");
                     var ex = Assert.Throws<ArgumentException>(() => fm.GetForm(vs));
                     Assert.Equal("刻み値", ex.ParamName);
+                }
+                // Through the menu: the axis unticked in the dialog hides the main window's axes.
+                foreach (bool axis in new[] { false, true })
+                {
+                    using (TestApp.WhenShown(f => f is FmCGViewSetting, f =>
+                    {
+                        TestApp.Get<CheckBox>(f, "cbVisibleAxis").Checked = axis;
+                        TestApp.Get<Button>(f, "btnOK").PerformClick();
+                    }))
+                        TestApp.Click(top, "表示設定ＣｈｅｃｋToolStripMenuItem_Click");
+                    Assert.Equal(axis, top.glc.ShowAxis);
+                    Assert.Equal(!axis, top.oFFToolStripMenuItem.Checked);
+                }
+            });
+        }
+
+        [Fact]
+        public void AFirstRunShowsPhotonsYellowElectronsRedAndPositronsBlue()
+        {
+            TestApp.Run(top =>
+            {
+                string[] files = { Path.Combine(top.exepath, "cgview.ini"), Path.Combine(top.exepath, "cgview_path.ini") };
+                foreach (string f in files) if (File.Exists(f)) File.Move(f, f + ".keep");
+                try
+                {
+                    using (var first = new CGVIEW_TOP())
+                    {
+                        Assert.Equal(new[] { Color.Yellow, Color.Red, Color.Blue }, new[] { first.vs.Photon.Color, first.vs.Electron.Color, first.vs.Positron.Color });
+                        first.Close();
+                    }
+                }
+                finally
+                {
+                    foreach (string f in files)
+                    {
+                        File.Delete(f);
+                        if (File.Exists(f + ".keep")) File.Move(f + ".keep", f);
+                    }
                 }
             });
         }

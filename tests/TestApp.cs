@@ -84,5 +84,40 @@ namespace cgview.Tests
         {
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
         }
+
+        /// <summary>
+        /// Acts on the first window isIt picks once it shows, from within the modal loop that
+        /// shows it (a message box, a file dialog, a settings dialog). Dispose stops the watch.
+        /// </summary>
+        public static IDisposable WhenShown(Func<Form, bool> isIt, Action<Form> act)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && isIt(x));
+                if (f == null) return;
+                t.Stop();
+                act(f);
+            };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>Presses a button of the next message box, by its text ("Yes", "Cancel").</summary>
+        public static IDisposable Answer(string button)
+        {
+            return WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
+        }
+
+        /// <summary>Types a file's name into Mono's file dialog once it shows and presses its open button.</summary>
+        public static IDisposable PickFile(FileDialog d, string file)
+        {
+            Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+            return WhenShown(f => f == field("form"), f =>
+            {
+                ((ComboBox)field("fileNameComboBox")).Text = file;
+                ((Button)field("openSaveButton")).PerformClick();
+            });
+        }
     }
 }

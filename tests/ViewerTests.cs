@@ -71,7 +71,31 @@ namespace cgview.Tests
         {
             TestApp.Run(top =>
             {
-                Load(top, HolePic);
+                IniCGView ini = top.iniCGView;
+                bool range = ini.HistoryRange, fromLast = ini.LastFlg;
+                int start = ini.HistoryStart, width = ini.aParticleView[5].LineWidth;
+                try
+                {
+                    // No history choice saved: every history is drawn.
+                    ini.HistoryRange = ini.LastFlg = false;
+                    Load(top, HolePic);
+                    Assert.Equal(0, top.vs.HistoryViewType);
+                    // A saved range and electron width come through the load as the start hands them over.
+                    ini.HistoryRange = true;
+                    ini.HistoryStart = 2;
+                    ini.aParticleView[5].LineWidth = 3;
+                    Load(top, HolePic);
+                    Assert.Equal(new[] { 1, 2, top.ep.Particle.Count }, new[] { top.vs.HistoryViewType, top.vs.HistoryViewData1, top.vs.HistoryViewData2 });
+                    Assert.Equal(3, top.vs.Electron.Width);
+                }
+                finally
+                {
+                    ini.HistoryRange = range;
+                    ini.LastFlg = fromLast;
+                    ini.HistoryStart = start;
+                    ini.aParticleView[5].LineWidth = width;
+                    Load(top, HolePic);
+                }
                 Assert.Equal(2, top.ep.Geoms.Count);
                 Assert.Single(top.vs.Zone);
                 Assert.Equal(2.01, top.vs.LastTime);
@@ -81,6 +105,30 @@ namespace cgview.Tests
                 Assert.Equal(top.ep.Particle.Count, top.iniCGView.HistoryEnd);
                 Assert.True(TestApp.Get<ToolStripMenuItem>(top, "動画表示YToolStripMenuItem").Enabled);
                 Assert.False(TestApp.Get<Timer>(top, "timer1").Enabled);
+            });
+        }
+
+        [Fact]
+        public void TheSecondViewerOpensEmptyAndLoadsAPicThroughItsOpenMenu()
+        {
+            TestApp.Run(top =>
+            {
+                bool error = false;
+                using (TestApp.WhenShown(f => f.GetType().Name == "MessageBoxForm", f => { error = true; f.Close(); }))
+                using (var v = new FmCGView())
+                {
+                    v.Show();
+                    var glc = TestApp.Get<telroVex.Utility.UGLControl>(v, "glc");
+                    glc.Refresh();
+                    Assert.False(error);
+                    using (TestApp.PickFile(TestApp.Get<OpenFileDialog>(v, "openPicFileDialog"), HolePic))
+                        TestApp.Click(v, "openToolStripMenuItem_Click");
+                    Assert.Equal(2, TestApp.Get<telroVex.Utility.EGSPict>(v, "ep").Geoms.Count);
+                    Assert.True(TestApp.Get<ToolStripMenuItem>(v, "setToolStripMenuItem").Enabled);
+                    glc.Refresh();
+                    Assert.False(error);
+                    TestApp.Click(v, "closeToolStripMenuItem_Click");
+                }
             });
         }
 

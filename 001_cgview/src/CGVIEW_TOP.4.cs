@@ -30,13 +30,10 @@ namespace cgview
                     int CNT = 0;
                     if (vs.Title.Count() > 0)
                     {
-                        // Counts line breaks only in the first title entry. The height is sized
-                        // from that count, while every entry in the list is drawn 20 pixels below
-                        // the one before.
-                        for (int i = 0; i < (vs.Title[0].Length - 1); i++)
-                        {
-                            if (vs.Title[0].Substring(i, 2).Contains("\r\n")) CNT++;
-                        }
+                        // Counts line breaks only in the first title entry, "\r\n" or Mono's
+                        // "\n". The height is sized from that count, while every entry in the
+                        // list is drawn 20 pixels below the one before.
+                        CNT = vs.Title[0].Count(c => c == '\n');
                     }
                     // Each counted break adds 20 pixels and 10 pixels of margin are added. No
                     // breaks gives a 10-pixel strip; two breaks give 50.
@@ -88,12 +85,9 @@ namespace cgview
                     int CNT = 0;
                     if (vs.MemoText.Count() > 0)
                     {
-                        for (int i = 0; i < (vs.MemoText[0].Length - 1); i++)
-                        {
-                            // Counts line breaks only in the first memo entry, the same way as the
-                            // title. The strip height is set from that count alone.
-                            if (vs.MemoText[0].Substring(i, 2).Contains("\r\n")) CNT++;
-                        }
+                        // Counts line breaks only in the first memo entry, the same way as the
+                        // title. The strip height is set from that count alone.
+                        CNT = vs.MemoText[0].Count(c => c == '\n');
                     }
                     int Hight = CNT * 20 + 10;
                     pictMemo.Height = Hight;
@@ -183,22 +177,9 @@ namespace cgview
                     iniCGView.AnimationStep = vs.TimeStep;
                     iniCGView.AnimationLast = vs.LastTime;
                     iniCGView.HistoryEnd = ep.Particle.Count;
-
-                    vs.BackGround = iniCGView.BackColor;
-                    vs.ForeGround = iniCGView.ForeColor;
-                    vs.LineWidth = iniCGView.GeoWidth;
-
-                    vs.CutAreaDo = iniCGView.CutOnOff;
-                    vs.CutXmin = iniCGView.CutGeos[0].Data[0];
-                    vs.CutYmin = iniCGView.CutGeos[0].Data[2];
-                    vs.CutZmin = iniCGView.CutGeos[0].Data[4];
-                    vs.CutXmax = iniCGView.CutGeos[0].Data[1];
-                    vs.CutYmax = iniCGView.CutGeos[0].Data[3];
-                    vs.CutZmax = iniCGView.CutGeos[0].Data[5];
-
-                    vs.ShapeCorrectionRate = iniCGView.RevRate;
-                    vs.ShapeCorrectionValue = iniCGView.RevValue;
-                    vs.ShowKind = iniCGView.GViewData;
+                    // Every saved setting (colours, cut box, history range, latch, particles) is
+                    // handed over as at the start, with the end and animation values just set.
+                    iniCGView.SetViewSetting(vs);
 
                     //形状(サーフェース表示用)の作成
                     for (int i = 0; i < ep.Geoms.Count; i++)
@@ -430,6 +411,10 @@ namespace cgview
                 // Reads the values back after the dialog closes whatever result it returns, so a
                 // cancel also writes the form's values into vs.
                 fm.GetForm(vs);
+                // The axis choice is applied as IniCGView applies a stored one, so the menu
+                // ticks follow.
+                if (vs.VisibleAxis) oNToolStripMenuItem_Click(this, e);
+                else oFFToolStripMenuItem_Click(this, e);
             }
             catch(Exception ex){
                 MessageBox.Show(ex.ToString(), Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -597,22 +582,9 @@ namespace cgview
                     iniCGView.AnimationStep = vs.TimeStep;
                     iniCGView.AnimationLast = vs.LastTime;
                     iniCGView.HistoryEnd = ep.Particle.Count;
-
-                    vs.BackGround = iniCGView.BackColor;
-                    vs.ForeGround = iniCGView.ForeColor;
-                    vs.LineWidth = iniCGView.GeoWidth;
-
-                    vs.CutAreaDo = iniCGView.CutOnOff;
-                    vs.CutXmin = iniCGView.CutGeos[0].Data[0];
-                    vs.CutYmin = iniCGView.CutGeos[0].Data[2];
-                    vs.CutZmin = iniCGView.CutGeos[0].Data[4];
-                    vs.CutXmax = iniCGView.CutGeos[0].Data[1];
-                    vs.CutYmax = iniCGView.CutGeos[0].Data[3];
-                    vs.CutZmax = iniCGView.CutGeos[0].Data[5];
-
-                    vs.ShapeCorrectionRate = iniCGView.RevRate;
-                    vs.ShapeCorrectionValue = iniCGView.RevValue;
-                    vs.ShowKind = iniCGView.GViewData;
+                    // Every saved setting (colours, cut box, history range, latch, particles) is
+                    // handed over as at the start, with the end and animation values just set.
+                    iniCGView.SetViewSetting(vs);
 
                     //形状(サーフェース表示用)の作成
                     for (int i = 0; i < ep.Geoms.Count; i++)

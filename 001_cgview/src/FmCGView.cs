@@ -306,7 +306,7 @@ namespace cgview {
             try {
                 glc.Width = this.ClientSize.Width;
 
-                boxRange = ep.MaxRange();
+                // With no file read yet the range stays the default set in the constructor.
                 glc.EyeLen = boxRange * 1.0;
             }
             catch(Exception ex) {

@@ -334,11 +334,15 @@ namespace cgview
                         {
                             for (int keyNo = 0; keyNo < 3; keyNo++) // ｘ軸方向、ｙ軸方向、ｚ軸方向
                             {
-                                // Cancellation is checked before every ray. Returning here leaves
-                                // slots 0–2 holding a partial sum for this pass, while the list
-                                // still shows the last finished pass.
+                                // Cancellation is checked before every ray. The partial sums of
+                                // this pass in slots 0–2 are replaced by the last finished pass
+                                // (slots 3–5), the one the list shows, so a save writes that.
                                 if (this.backgroundWorker1.CancellationPending)
                                 {
+                                    for (int i = 0; i < zns.Count; i++)
+                                    {
+                                        for (int m = 0; m < 3; m++) zvdatas[zns[i].Name].SetVolume(m, zvdatas[zns[i].Name].GetVolume(m + 3));
+                                    }
                                     e.Cancel = true;
                                     return;
                                 }

@@ -344,8 +344,8 @@ namespace cgview
                 }
                 else
                 {
-                    GeoInput ei = this.GetForm(InputType.All);
-                    ei.WriteCSV(this.FileName);
+                    // Written as ファイルに保存 writes it, so ファイルを開く reads it back.
+                    return this.SaveGeoFile(false);
                 }
                 return true;
             }
@@ -363,20 +363,7 @@ namespace cgview
         {
             try
             {
-                this.saveGEODialog.FileName = this.FileName;
-                DialogResult result = this.saveGEODialog.ShowDialog(this);
-                if (result == DialogResult.OK)
-                {
-                    GeoInput ei = this.GetForm(InputType.All);
-                    ei.WriteCSV(this.saveGEODialog.FileName);
-                    // The name changes only after the write has succeeded.
-                    this.FileName = this.saveGEODialog.FileName;
-                }
-                else
-                {
-                    return false;
-                }
-                return true;
+                return this.SaveGeoFile(true);
             }
             catch
             {
@@ -920,7 +907,6 @@ namespace cgview
                 {
                     e.Cancel = true;
                 }
-                this.rootForm.geoFormShow = false;
             }
             catch (Exception e2)
             {
@@ -1038,6 +1024,15 @@ namespace cgview
         /// <param name="e">イベント引数</param>
         private void btSaveFile_Click(object sender, EventArgs e)
         {
+            this.SaveGeoFile(true);
+        }
+
+        /// <summary>
+        /// 立体と領域を拡張子の形式で保存する。askName FALSE:現在のファイルに上書き(閉じる時の保存)
+        /// </summary>
+        /// <returns>TRUE：保存した FALSE:データ無し or キャンセル</returns>
+        private Boolean SaveGeoFile(Boolean askName)
+        {
             String fName = "";
             try
             {
@@ -1064,7 +1059,7 @@ namespace cgview
                     {
                         MessageBox.Show("Error: There is no data.");
                     }
-                    return;
+                    return false;
                 }
                 int aTotal = 0;
                 for (int cnt = this.dgvZone.RowCount - 1; cnt >= 0; cnt--)
@@ -1082,7 +1077,7 @@ namespace cgview
                     {
                         MessageBox.Show("Error: There is no data.");
                     }
-                    return;
+                    return false;
                 }
                 // Trailing blank rows are removed from the grids themselves before the check, so
                 // they neither fail validation nor reach the file. The grids stay shortened even
@@ -1096,9 +1091,9 @@ namespace cgview
                 String sLine = "";
                 this.saveGEODialog.InitialDirectory = this.rootForm.geopath;
                 this.saveGEODialog.FileName = "";
-                if (this.saveGEODialog.ShowDialog() == DialogResult.OK)
+                if (!askName || this.saveGEODialog.ShowDialog() == DialogResult.OK)
                 {
-                    fName = this.saveGEODialog.FileName;
+                    fName = askName ? this.saveGEODialog.FileName : this.FileName;
                     this.rootForm.geopath = Path.GetDirectoryName(fName);
                     if (fName.Trim() != "")
                     {
@@ -1357,8 +1352,10 @@ namespace cgview
                         this.rootForm.FileName = this.FileName;
                         // The file now matches the grids, so the modified marker is cleared.
                         this.Editing = false;
+                        return true;
                     }
                 }
+                return false;
             }
             catch (Exception e2)
             {
@@ -1566,8 +1563,8 @@ namespace cgview
         /// <param name="e">イベント引数</param>
         private void btCancel_Click(object sender, EventArgs e)
         {
-            // Close still runs the closing prompt, which can cancel it.
-            this.rootForm.geoFormShow = false;
+            // Close still runs the closing prompt, which can cancel it; FormClosed clears
+            // geoFormShow only when the window really closes.
             this.Close();
         }
 

@@ -125,6 +125,9 @@ namespace cgview
 			aParticleView[4] = new ParticleView();
 			aParticleView[5] = new ParticleView();
 			aParticleView[6] = new ParticleView();
+			// Photon yellow, electron red, positron blue, as ReadIni's C_PARTICLE_COLOR.
+			aParticleView[5].Color = Color.Red;
+			aParticleView[6].Color = Color.Blue;
 			this.Waittime = 1000;
 
 			// A negative eye position marks an empty slot. WriteEyePos skips such slots and

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Drawing;
+using System.ComponentModel;
 
 namespace telroVex.Core
 {
@@ -123,12 +124,14 @@ namespace telroVex.Core
         }
 
         /// <summary>
-        /// Always returns true and never sets c.
+        /// Reads a colour by name or by value through the Color converter, as IniCGView reads
+        /// colours back. c is left unchanged on failure.
         /// </summary>
         public static bool TryStrToColor(string str, ref Color c)
         {
             try
             {
+                c = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromString(str.Trim());
                 return (true);
             }
             catch
@@ -141,6 +144,7 @@ namespace telroVex.Core
         {
             try
             {
+                Color c = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromString(str.Trim());
                 return (true);
             }
             catch
