@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using telroVex.Core;
 using telroVex.Utility;
@@ -107,26 +108,43 @@ namespace cgview.Tests
         {
             TestApp.Run(top =>
             {
-                foreach (string ext in new[] { ".geo", ".csv" })
+                try
                 {
-                    string t = Path.Combine(Path.GetTempPath(), "editor_close" + ext);
-                    File.Copy(Data("sample" + ext), t, true);
-                    FmEGSChild f = OpenFromMenu(top, t);
-                    Grid(f, "dgvGeom").SetCells(4, 0, "-30");
-                    string edited = Text(f.GetZones());
-                    using (TestApp.Answer("Cancel")) f.Close();
-                    Assert.True(f.Visible);
-                    TestApp.Click(top, "体系データ作成XToolStripMenuItem_Click");
-                    Assert.Same(f, TestApp.Get<FmEGSChild>(top, "childForm"));
-                    using (TestApp.Answer("Yes")) f.Close();
-                    Assert.False(f.Visible);
-                    Assert.False(top.geoFormShow);
+                    foreach (string ext in new[] { ".geo", ".csv" })
+                    {
+                        string t = Path.Combine(Path.GetTempPath(), "editor_close" + ext);
+                        File.Copy(Data("sample" + ext), t, true);
+                        FmEGSChild f = OpenFromMenu(top, t);
+                        Grid(f, "dgvGeom").SetCells(4, 0, "-30");
+                        string edited = Text(f.GetZones());
+                        using (TestApp.Answer("Cancel")) f.Close();
+                        Assert.True(f.Visible);
+                        TestApp.Click(top, "体系データ作成XToolStripMenuItem_Click");
+                        Assert.Same(f, TestApp.Get<FmEGSChild>(top, "childForm"));
+                        using (TestApp.Answer("Yes")) f.Close();
+                        Assert.False(f.Visible);
+                        Assert.False(top.geoFormShow);
 
-                    FmEGSChild back = OpenFromMenu(top, t);
-                    Assert.NotSame(f, back);
-                    Assert.Equal(edited, Text(back.GetZones()));
-                    Assert.Contains("RPP1(-20,20,-30,20", edited);
-                    Close(back);
+                        FmEGSChild back = OpenFromMenu(top, t);
+                        Assert.NotSame(f, back);
+                        Assert.Equal(edited, Text(back.GetZones()));
+                        Assert.Contains("RPP1(-20,20,-30,20", edited);
+                        Close(back);
+                    }
+                    // A window never saved asks for a name first; cancelling that keeps it open.
+                    FmEGSChild n = Open(top, Data("sample.geo"));
+                    Grid(n, "dgvGeom").SetCells(4, 0, "-30");
+                    using (TestApp.Answer("Yes"))
+                    using (TestApp.PickFile(TestApp.Get<SaveFileDialog>(n, "saveGEODialog"), null))
+                        n.Close();
+                    Assert.True(n.Visible);
+                    Close(n);
+                }
+                finally
+                {
+                    // The viewer's check and volume menus take their zones from the last editor
+                    // the menu opened, even a closed one; the viewer goes back to its own.
+                    typeof(CGVIEW_TOP).GetField("childForm", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(top, null);
                 }
             });
         }

@@ -109,12 +109,16 @@ namespace cgview.Tests
             return WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick());
         }
 
-        /// <summary>Types a file's name into Mono's file dialog once it shows and presses its open button.</summary>
+        /// <summary>
+        /// Types a file's name into Mono's file dialog once it shows and presses its open (save)
+        /// button; with no file, presses its cancel button.
+        /// </summary>
         public static IDisposable PickFile(FileDialog d, string file)
         {
             Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
             return WhenShown(f => f == field("form"), f =>
             {
+                if (file == null) { ((Button)field("cancelButton")).PerformClick(); return; }
                 ((ComboBox)field("fileNameComboBox")).Text = file;
                 ((Button)field("openSaveButton")).PerformClick();
             });
