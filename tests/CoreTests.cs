@@ -31,6 +31,9 @@ namespace cgview.Tests
             Assert.Equal("幅", ex.ParamName);
             Assert.Throws<ArgumentException>(() => Check.ConvIntPos("数", "0"));
             Assert.Equal("3", Check.ConvIntPos("数", " 3 "));
+            Assert.Equal("5", Check.ConvIntAbove("数", "5", "5"));
+            Assert.Throws<Exception>(() => Check.ConvIntAbove("数", "4", "5"));
+            Assert.Equal("2.5", Check.ConvDoubleAbove("幅", "2.5", "2.5"));
         }
 
         [Fact]

@@ -85,6 +85,9 @@ namespace cgview.Tests
                 gi.MakeInput(t);
                 var back = new GeoInput(top.iniCGView.MAX_BODY_IN_ZONE);
                 back.ReadGEOText(t, top);
+                // What a file read gives is written again as it stands.
+                back.MakeInput(t);
+                back.ReadGEOText(t, top);
                 f.SetForm(back);
                 GeoInput again = f.GetForm(FmEGSChild.InputType.All);
                 Assert.Equal(gi.CGGeom, again.CGGeom);
@@ -110,10 +113,11 @@ namespace cgview.Tests
             {
                 try
                 {
-                    foreach (string ext in new[] { ".geo", ".csv" })
+                    // A file without an extension is read and written as free text.
+                    foreach (string ext in new[] { ".geo", ".csv", "" })
                     {
-                        string t = Path.Combine(Path.GetTempPath(), "editor_close" + ext);
-                        File.Copy(Data("sample" + ext), t, true);
+                        string t = Path.Combine(Path.GetTempPath(), ext == "" ? "editor_plain" : "editor_close" + ext);
+                        File.Copy(Data("sample" + (ext == "" ? ".geo" : ext)), t, true);
                         FmEGSChild f = OpenFromMenu(top, t);
                         Grid(f, "dgvGeom").SetCells(4, 0, "-30");
                         string edited = Text(f.GetZones());
@@ -121,7 +125,10 @@ namespace cgview.Tests
                         Assert.True(f.Visible);
                         TestApp.Click(top, "体系データ作成XToolStripMenuItem_Click");
                         Assert.Same(f, TestApp.Get<FmEGSChild>(top, "childForm"));
-                        using (TestApp.Answer("Yes")) f.Close();
+                        // A failed save shows its error (closed here) and keeps the window.
+                        using (TestApp.Answer("Yes"))
+                        using (TestApp.WhenShown(m => m.Text == f.Name, m => m.Close()))
+                            f.Close();
                         Assert.False(f.Visible);
                         Assert.False(top.geoFormShow);
 

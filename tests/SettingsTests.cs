@@ -28,7 +28,12 @@ namespace cgview.Tests
                 var last = TestApp.Get<TextBox>(fm, "txtHistoryLast");
                 var title = TestApp.Get<CheckBox>(fm, "cbTitleShow");
                 var titleText = TestApp.Get<TextBox>(fm, "txtTitle");
-                string unit0 = unit.Text, last0 = last.Text, title0 = titleText.Text;
+                var memo = TestApp.Get<CheckBox>(fm, "cbMemoShow");
+                var memoText = TestApp.Get<TextBox>(fm, "txtMemo");
+                var fromLast = TestApp.Get<CheckBox>(fm, "cbHistoryFromLast");
+                var scope = TestApp.Get<CheckBox>(fm, "cbHistoryScope");
+                string unit0 = unit.Text, last0 = last.Text, title0 = titleText.Text, memo0 = memoText.Text;
+                bool fromLast0 = fromLast.Checked, scope0 = scope.Checked;
                 var photon = fm.GetType().GetField("photonColor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 object photon0 = photon.GetValue(fm);
                 try
@@ -39,12 +44,20 @@ namespace cgview.Tests
                     title.Checked = true;
                     // A line break as Mono's text box gives it: the title box shows both lines.
                     titleText.Text = "one\ntwo";
+                    memo.Checked = true;
+                    memoText.Text = "a\r\nb\r\nc\r\n";
+                    fromLast.Checked = true;
                     photon.SetValue(fm, Color.FromArgb(10, 20, 30));
                     top.iniCGView.ViewColor1 = new[] { Color.Red, Color.Blue };
                     TestApp.Click(fm, "btSave_Click");
                     Assert.Equal(1, top.vs.ShowKind);
                     Assert.True(TestApp.Get<PictureBox>(top, "pictTitle").Visible);
-                    Assert.Equal(30, TestApp.Get<PictureBox>(top, "pictTitle").Height);
+                    // 20 pixels a line and 10 of margin, however the lines were broken.
+                    Assert.Equal(50, TestApp.Get<PictureBox>(top, "pictTitle").Height);
+                    Assert.Equal(70, TestApp.Get<PictureBox>(top, "pictMemo").Height);
+                    Assert.Equal(new[] { "a", "b", "c" }, top.vs.MemoText);
+                    Assert.Equal(2, top.vs.HistoryViewType);
+                    Assert.True(top.vs.History);
                     Bitmap byZone = ViewerTests.Frame(top);
                     Assert.True(ViewerTests.Any(byBody, (x, y) => byBody.GetPixel(x, y) != byZone.GetPixel(x, y)));
 
@@ -64,6 +77,10 @@ namespace cgview.Tests
                     last.Text = last0;
                     title.Checked = false;
                     titleText.Text = title0;
+                    memo.Checked = false;
+                    memoText.Text = memo0;
+                    fromLast.Checked = fromLast0;
+                    scope.Checked = scope0;
                     photon.SetValue(fm, photon0);
                     top.iniCGView.ViewColor1 = new Color[0];
                     TestApp.Click(fm, "btSave_Click");
@@ -181,6 +198,8 @@ namespace cgview.Tests
                     Assert.Equal(top.glc.ClientSize, png.Size);
                 }
                 Assert.False(File.Exists(Path.Combine(dir, files[2])));
+                // A write that fails reaches the caller, which reports it.
+                Assert.ThrowsAny<Exception>(() => TestApp.Call(top, "getOPENGL_Map", Path.Combine(dir, "no_such_folder", "v.png")));
             });
         }
 

@@ -157,6 +157,31 @@ namespace cgview.Tests
         }
 
         [Fact]
+        public void ATimeWindowWithoutTracksAndABodyWithoutFacetsDrawNothing()
+        {
+            TestApp.Run(top =>
+            {
+                Load(top, HolePic);
+                top.glc.MakeCurrent();
+                telroVex.Utility.EGSPict ep = top.ep;
+                top.ep = null;
+                top.timeNext = 1;
+                try
+                {
+                    TestApp.Call(top, "DrawSource");
+                }
+                finally
+                {
+                    top.ep = ep;
+                    top.timeNext = 0;
+                }
+                top.ep.Geoms[0].Surf = null;
+                TestApp.Call(top, "DrawCG", top.ep.Geoms[0].Number, 1);
+                Load(top, HolePic);
+            });
+        }
+
+        [Fact]
         public void AnEyeSlotGivesBackTheSavedView()
         {
             TestApp.Run(top =>

@@ -29,9 +29,9 @@ namespace cgview {
             Color4[] col = new Color4[6];
 
             for (int l = 0; l < 6; l++) {
-                col[l].R = color.R * (float)alfa[l];
-                col[l].G = color.G * (float)alfa[l];
-                col[l].B = color.B * (float)alfa[l];
+                col[l].R = color.R / 255f * (float)alfa[l];
+                col[l].G = color.G / 255f * (float)alfa[l];
+                col[l].B = color.B / 255f * (float)alfa[l];
                 // Alpha is fixed for every slot; 0.28235295 is 72/255, so the material alpha
                 // matches the byte alpha passed to GL.Color4 below.
                 col[l].A = 0.28235295f;
@@ -245,7 +245,7 @@ namespace cgview {
             try {
                 // 1e30 acts as "no limit" when no time window is set (timeNext <= 0).
                 double maxlife = 1e30;
-                if (this.timeNext > 0) {
+                if (this.timeNext > 0 && ep != null) {
                     maxlife = ep.GetMaxLife();
                 }
                 if ((ep == null) || (ep.Particle.Count < 1)) {

@@ -30,13 +30,11 @@ namespace cgview
                     int CNT = 0;
                     if (vs.Title.Count() > 0)
                     {
-                        // Counts line breaks only in the first title entry, "\r\n" or Mono's
-                        // "\n". The height is sized from that count, while every entry in the
-                        // list is drawn 20 pixels below the one before.
-                        CNT = vs.Title[0].Count(c => c == '\n');
+                        // Each entry is one line, drawn 20 pixels below the one before.
+                        CNT = vs.Title.Count();
                     }
-                    // Each counted break adds 20 pixels and 10 pixels of margin are added. No
-                    // breaks gives a 10-pixel strip; two breaks give 50.
+                    // Each line takes 20 pixels and 10 pixels of margin are added: one line gives
+                    // a 30-pixel strip, two give 50.
                     int Hight = CNT * 20 + 10;
                     pictTitle.Height = Hight;
                     pictTitle.Width = 300;
@@ -60,6 +58,7 @@ namespace cgview
 
                     G1.Dispose();
                     G1Font.Dispose();
+                    if (pictTitle.Image != null) pictTitle.Image.Dispose();
                     pictTitle.Image = B1;
                     pictTitle.BackColor = iniCGView.BackColor;
                     pictTitle.Visible = true;
@@ -85,9 +84,8 @@ namespace cgview
                     int CNT = 0;
                     if (vs.MemoText.Count() > 0)
                     {
-                        // Counts line breaks only in the first memo entry, the same way as the
-                        // title. The strip height is set from that count alone.
-                        CNT = vs.MemoText[0].Count(c => c == '\n');
+                        // One line per entry, as for the title.
+                        CNT = vs.MemoText.Count();
                     }
                     int Hight = CNT * 20 + 10;
                     pictMemo.Height = Hight;
@@ -108,6 +106,7 @@ namespace cgview
                     }
                     G1.Dispose();
                     G1Font.Dispose();
+                    if (pictMemo.Image != null) pictMemo.Image.Dispose();
                     pictMemo.Image = B1;
                     pictMemo.BackColor = iniCGView.BackColor;
                     pictMemo.Visible = true;
@@ -411,6 +410,7 @@ namespace cgview
                 // Reads the values back after the dialog closes whatever result it returns, so a
                 // cancel also writes the form's values into vs.
                 fm.GetForm(vs);
+                fm.Dispose();
                 // The axis choice is applied as IniCGView applies a stored one, so the menu
                 // ticks follow.
                 if (vs.VisibleAxis) oNToolStripMenuItem_Click(this, e);
@@ -512,11 +512,9 @@ namespace cgview
                     }
                     else
                     {
-                        // checkFormShow is set only on the child-window path. On the loaded-data
-                        // path, each click builds a new check form.
-                        checkFormShow = true;
                         zns = childForm.GetZones();
                     }
+                    checkFormShow = true;
                     fmCheck = new FmModelCheck(zns,this);
                     fmCheck.rootForm = this;
                 }

@@ -413,13 +413,13 @@ namespace cgview
 
         /// <summary>
         /// Copies the current GL framebuffer into a bitmap and writes it in the format named by the
-        /// file extension; any exception inside is swallowed here.
+        /// file extension; an exception inside is passed on to the caller.
         /// </summary>
         private void getOPENGL_Map(String fName)
         {
+            Bitmap mem = null;
             try
             {
-                Bitmap mem;
                 BitmapData outputRedData;
                 string ext;
                 String fType;
@@ -429,8 +429,7 @@ namespace cgview
                 //描画領域のサイズからビットマップを作成する
                 mem = new Bitmap(cSize.Width, glc.ClientSize.Height);
                 // The locked rectangle is the client rectangle, so the bitmap size taken from
-                // ClientSize must match it or LockBits throws and the export is silently dropped
-                // by the catch below.
+                // ClientSize must match it or LockBits throws.
                 outputRedData = mem.LockBits(glc.ClientRectangle, ImageLockMode.WriteOnly,
                     System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 // OpenGL returns rows bottom-up; Bgra bytes land in the same in-memory order as
@@ -489,6 +488,8 @@ namespace cgview
             }
             catch
             {
+                if (mem != null) mem.Dispose();
+                throw;
             }
         }
 

@@ -455,6 +455,7 @@ namespace cgview
                     {
                         if (ep.Geoms[i].Number == igeo)
                         {
+                            if (ep.Geoms[i].Surf != null)
                             foreach (Surface surf in ep.Geoms[i].Surf)
                             {
                                 glc.glPolygon(surf.Vert, surf.Norm);

@@ -100,6 +100,8 @@ namespace cgview
                     // EasyEGS形状指定入力部
                     for (int j = 0; j <= CGGeom.GetUpperBound(1); j++)
                     {
+                        // The spare column a file read leaves at the end is never filled.
+                        if (CGGeom[1, j] == null) continue;
                         // Each body is written as keyword then number, for example "RCC 3",
                         // followed by its parameters.
                         buf = string.Format("{0} {1}", CGGeom[1, j].ToUpper(), CGGeom[0, j]);
@@ -123,14 +125,15 @@ namespace cgview
                     // EasyEGS領域指定入力部
                     for (int j = 0; j <= CGZone.GetUpperBound(1); j++)
                     {
+                        if (CGZone[1, j] == null) continue;
                         // Zone labels are generated from the column index rather than read from
                         // the data, so column 0 is written as "Z0001".
                         buf = string.Format("Z{0:0000} ", j + 1);
                         for (int k = 0; k < MAX_BODY; k++)
                         {
-                            // Blank body slots are left out, so gaps in a zone's row do not
-                            // produce extra separators.
-                            if (CGZone[k+1,j].Trim() != "") {
+                            // Blank or unfilled body slots are left out, so gaps in a zone's row
+                            // do not produce extra separators.
+                            if ((CGZone[k+1,j] ?? "").Trim() != "") {
                                 buf += string.Format(" {0}", CGZone[k+1, j].Trim());
                             }
                             // Once the line passes 60 characters it is written out, and the next
@@ -781,9 +784,9 @@ namespace cgview
                         }
                         else
                         {
-                            // Unlike ReadGEOText, this has no MAX_BODY guard, so a zone with more
-                            // body tokens than MAX_BODY goes past the end of the CGZone rows.
-                            CGZone[n, TMPzone] = buf;
+                            // Tokens past MAX_BODY are dropped, as in ReadGEOText but without
+                            // its message.
+                            if (n <= MAX_BODY) CGZone[n, TMPzone] = buf;
                             n++;
                         }
                     }

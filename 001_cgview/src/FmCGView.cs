@@ -362,6 +362,7 @@ namespace cgview {
                 fm.SetForm(vs);
                 fm.ShowDialog();
                 fm.GetForm(vs);
+                fm.Dispose();
             }
             catch(Exception ex) {
                 MessageBox.Show(ex.ToString(), this.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -1034,6 +1034,7 @@ namespace cgview
         private Boolean SaveGeoFile(Boolean askName)
         {
             String fName = "";
+            StreamWriter sw = null;
             try
             {
                 //------------------------------------------- データ有無のチェック 
@@ -1097,9 +1098,9 @@ namespace cgview
                     this.rootForm.geopath = Path.GetDirectoryName(fName);
                     if (fName.Trim() != "")
                     {
-                        StreamWriter sw = new StreamWriter(fName);
+                        sw = new StreamWriter(fName);
                         string strExt = Path.GetExtension(fName);
-                        string Ext = strExt.Substring(1, strExt.Length - 1).ToUpper();
+                        string Ext = strExt.TrimStart('.').ToUpper();
                         Boolean csvDel = false;
                         // The layout follows the chosen extension: ".csv" in any letter case gives
                         // comma-separated values, and anything else gives fixed-width columns.
@@ -1359,6 +1360,7 @@ namespace cgview
             }
             catch (Exception e2)
             {
+                if (sw != null) sw.Close();
                 // Any failure, including a validation error, is rethrown with the file name and
                 // the full text of the original exception.
                 if (this.rootForm.Language_Japnanes)

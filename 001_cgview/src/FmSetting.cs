@@ -446,15 +446,16 @@ namespace cgview
                 //仕様書の表示・非表示を設定
                 vs.VisibleTitle = this.cbTitleShow.Checked;
                 vs.Title.Clear();
-                // The whole text box goes in as one element. For example, Title ["a", "b"] is
-                // shown as "a\r\nb\r\n" and comes back as the single element "a\r\nb\r\n".
-                vs.Title.Add(this.txtTitle.Text);
+                // Each line of the text box goes in as one element, the trailing line break
+                // dropped. For example, Title ["a", "b"] is shown as "a\r\nb\r\n" and comes back
+                // as ["a", "b"].
+                vs.Title.AddRange(this.txtTitle.Text.TrimEnd('\r', '\n').Split(new[] { "\r\n", "\n" }, StringSplitOptions.None));
 
                 //MeMo領域の表示・非表示を設定
                 vs.VisibleMemoText = this.cbMemoShow.Checked;
                 vs.MemoText.Clear();
-                // As with the title, the whole memo text is stored as a single element.
-                vs.MemoText.Add(this.txtMemo.Text);
+                // As with the title, each memo line is stored as one element.
+                vs.MemoText.AddRange(this.txtMemo.Text.TrimEnd('\r', '\n').Split(new[] { "\r\n", "\n" }, StringSplitOptions.None));
 
                 //表示項目の表示は非表示を設定
                 vs.VisibleLegend = this.cbParticleShow.Checked;
@@ -550,7 +551,7 @@ namespace cgview
                 vs.Latch = cbLatchDo.Checked;
 
                 //軌跡・形状選択表示
-                vs.History = this.cbHistoryScope.Checked;
+                vs.History = this.cbHistoryScope.Checked || this.cbHistoryFromLast.Checked;
 
                 //軌跡・形状選択表示範囲の最初
                 vs.HistoryViewData1 = int.Parse(Check.ConvInt(
@@ -1494,7 +1495,8 @@ namespace cgview
         }
 
         /// <summary>
-        /// The order matters. vs is updated first, then the ini object is filled from the same
+        /// The order matters. The controls are first read into a scratch copy, so a parse failure
+        /// leaves vs as it was; then vs is updated, the ini object is filled from the same
         /// controls and written, and only then are the title, memo and box rebuilt and the GL view
         /// refreshed. A parse failure in GetForm or SetToIni ends the handler before WriteIni, so
         /// the ini file stays as it was. The dialog stays open; only TopMost passes to the main
@@ -1502,6 +1504,7 @@ namespace cgview
         /// </summary>
         private void btSave_Click(object sender, EventArgs e)
         {
+            this.GetForm(new ViewSetting(this.rootForm.ep));
             this.GetForm(this.rootForm.vs);
             this.SetToIni(this.rootForm.iniCGView);
             this.rootForm.iniCGView.WriteIni(this.rootForm);

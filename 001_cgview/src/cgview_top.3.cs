@@ -623,12 +623,14 @@ namespace cgview
                         pen.DashStyle = dash[i];
                         g.DrawString(str[i], font, b, 0, dy-6);
                         g.DrawLine(pen, dx1, dy, dx2, dy1);
+                        pen.Dispose();
                     }
                     g.Dispose();
                     font.Dispose();
 
                     // The bitmap's transparent background shows the box BackColor, set to the
                     // viewer background so the legend matches the scene.
+                    if (pictBox.Image != null) pictBox.Image.Dispose();
                     pictBox.Image = bmp;
                     pictBox.BackColor = iniCGView.BackColor;
                     pictBox.Visible = true;

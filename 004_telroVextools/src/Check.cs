@@ -138,9 +138,8 @@ namespace telroVex.Core
 				// reported against 下限値 rather than the caller's parameter.
 				int cut = int.Parse( ConvInt( "下限値", cutoff ) );
 
-				// The comparison is strict: a value equal to the cutoff is rejected, e.g. value
-				// "5" with cutoff "5" throws.
-				if( size <= cut )
+				// A value equal to the cutoff passes, e.g. value "5" with cutoff "5".
+				if( size < cut )
 				{
 					// This throws a plain Exception with no parameter name, unlike the other
 					// checks, so callers catching ArgumentException will not catch it.
@@ -231,9 +230,8 @@ namespace telroVex.Core
 				double size = double.Parse( ConvDouble( paramName, value ) );
 				double cut = double.Parse( ConvDouble( "下限値", cutoff ) );
 
-				// Strict comparison as in the integer version: "2.5" with cutoff "2.5" is
-				// rejected.
-				if( size <= cut )
+				// As in the integer version, "2.5" with cutoff "2.5" passes.
+				if( size < cut )
 				{
 					throw new Exception( "パラメータは" + cutoff + "以上を入力してください。 "
 						+ "value = " + value );
