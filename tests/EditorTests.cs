@@ -199,5 +199,53 @@ namespace cgview.Tests
                 Close(f);
             });
         }
+
+        [Fact]
+        public void TheGridsPasteKeepsEveryRowAndItsMenuOffersOnlyWhatMayRun()
+        {
+            TestApp.Run(top =>
+            {
+                FmEGSChild f = Open(top, Data("sample.geo"));
+                UDataGridView geom = Grid(f, "dgvGeom");
+                // Ctrl+V on the last row grows the grid by every pasted row, whether or not the
+                // text ends in a newline (this grid's copy leaves it off).
+                foreach (string clip in new[] { "5\tRPP\n6\tSPH", "5\tRPP\r\n6\tSPH\r\n" })
+                {
+                    int last = geom.RowCount - 1;
+                    geom.CurrentCell = geom[0, last];
+                    Clipboard.SetText(clip);
+                    TestApp.Call(geom, "UDataGridView_KeyDown", geom, new KeyEventArgs(Keys.Control | Keys.V));
+                    Assert.Equal(last + 2, geom.RowCount);
+                    Assert.Equal("SPH", geom.Cells(1, last + 1));
+                }
+                // A right click (column -1: the row header) attaches the menu only under ShowMenu and
+                // for one block of cells; under FixRows the row header offers no insert.
+                Action<int, int> rightClick = (c, r) =>
+                {
+                    var b = geom.GetCellDisplayRectangle(Math.Max(c, 0), r, false);
+                    int x = c < 0 ? geom.RowHeadersWidth / 2 : b.X + 2;
+                    TestApp.Call(geom, "UDataGridView_MouseDown", geom, new MouseEventArgs(MouseButtons.Right, 1, x, b.Y + 2, 0));
+                };
+                ContextMenuStrip menu = TestApp.Get<ContextMenuStrip>(geom, "cmGridPopup");
+                geom.FixRows = true;
+                rightClick(-1, 0);
+                Assert.False(TestApp.Get<ToolStripMenuItem>(geom, "miInsert").Available);
+                Assert.True(TestApp.Get<ToolStripMenuItem>(geom, "miDelete").Available);
+                geom.FixRows = false;
+                geom.ShowMenu = false;
+                Assert.Null(geom.ContextMenuStrip);
+                rightClick(1, 0);
+                Assert.Null(geom.ContextMenuStrip);
+                geom.ShowMenu = true;
+                geom.ClearSelection();
+                geom[0, 0].Selected = true;
+                geom[1, 1].Selected = true;
+                using (TestApp.Answer("OK")) rightClick(0, 0);
+                Assert.Null(geom.ContextMenuStrip);
+                rightClick(2, 2);
+                Assert.Same(menu, geom.ContextMenuStrip);
+                Close(f);
+            });
+        }
     }
 }

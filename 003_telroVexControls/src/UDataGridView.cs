@@ -78,7 +78,7 @@ namespace telroVex.Core
     public bool ShowMenu
     {
       get { return showMenu; }
-      set { showMenu = value; }
+      set { showMenu = value; ContextMenuStrip = value ? cmGridPopup : null; }
     }
 
     #region set***
@@ -706,9 +706,11 @@ namespace telroVex.Core
         string str = Clipboard.GetText();
         str = str.Replace("\r\n", "\r");
         str = str.Replace("\n", "\r");
+        if (str.EndsWith("\r"))
+          str = str.Remove(str.Length - 1);
         string[] rows = str.Split('\r');
         if (!fixRows)
-          RowCount = Math.Max(RowCount, r + rows.Length - 1);
+          RowCount = Math.Max(RowCount, r + rows.Length);
         for (int row = 0; row < rows.Length; row++)
         {
           if (r + row >= RowCount)
@@ -735,14 +737,14 @@ namespace telroVex.Core
           if (cells.Count == 0)
             return;
 
-          // A click on the row header (column -1) shows the row commands, whatever FixRows set
-          // before. A click on a cell hides them. If the clicked row or cell is outside the
-          // selection, the selection moves to it first.
+          // A click on the row header (column -1) shows the row commands, the insert commands
+          // only without FixRows. A click on a cell hides them. If the clicked row or cell is
+          // outside the selection, the selection moves to it first.
           if (hit.ColumnIndex == -1)
           {
             miSep1.Visible = true;
-            miInsertPaste.Visible = true;
-            miInsert.Visible = true;
+            miInsertPaste.Visible = !FixRows;
+            miInsert.Visible = !FixRows;
             miDelete.Visible = true;
             if (!SelectedRows.Contains(Rows[hit.RowIndex]))
             {
@@ -765,6 +767,7 @@ namespace telroVex.Core
           // when the selection is one rectangle.
           if (!IsSquareCellRange(SelectedCells))
           {
+            ContextMenuStrip = null;
             MessageBox.Show("このコマンドは複数の選択領域に対して実行できません");
             return;
           }
