@@ -1385,9 +1385,10 @@ namespace telroVex.Utility
                 // An empty string runs no iterations and draws nothing.
                 for (int c = 0; c < s.Length; c++)//文字数分
                 {
-                    // Characters 32 to 127 map to glyphs 0 to 95. Any other character indexes past
-                    // the table and throws.
+                    // Characters 32 to 127 map to glyphs 0 to 95. Any other character is drawn as
+                    // glyph 95, the square.
                     int n = s[c] - 32;//文字取り出し
+                    if (n < 0 || n > 95) n = 95;
                     // Every glyph is drawn as up to four separate strokes. Each stroke is a
                     // connected line strip, so strokes are not joined to one another.
                     for (int lineno = 0; lineno < 4; lineno++)//文字線の数
