@@ -68,6 +68,12 @@ namespace cgview.Tests
                     Assert.StartsWith("Check End", TestApp.Get<TextBox>(fm, "txtLog").Text);
                     fm.Close();
 
+                    // Closing the window part way through a run stops its scan.
+                    using (TestApp.WhenShown(f => f is FmModelCheck && TestApp.Get<bool>(f, "IsChecking"), f => f.Close()))
+                        fm = RunCheck(top, "20000");
+                    Assert.True(fm.IsDisposed);
+                    Assert.NotEqual("Scan status:20000/20000", TestApp.Get<Label>(fm, "lblChecking").Text);
+
                     foreach (string[] c in new[] { new[] { "Z1 1 -2 Z2 -1", "2\n1 0", "is no Zone" },
                                                    new[] { "Z1 1 Z2 2 Z3 -1", "3\n1 2 0", "is Overlap Zone" } })
                     {

@@ -23,7 +23,7 @@ namespace cgview
         private List<OpenTK.Vector3d> errPoint;
         /// <summary>
         /// True while the scan loop in btnStart_Click runs. A second click on the start button
-        /// clears it to stop the loop.
+        /// clears it to stop the loop, and so does closing the window.
         /// </summary>
         private bool IsChecking;
         private double boxRange;
@@ -623,8 +623,9 @@ namespace cgview
         private void FmModelCheck_FormClosing(object sender, FormClosingEventArgs e)
         {
             // rootForm.checkFormShow is cleared whenever this window closes, including through the
-            // title bar.
+            // title bar, and a running scan stops after its current ray.
             this.rootForm.checkFormShow = false;
+            this.IsChecking = false;
         }
 
         private void txtTheta_TextChanged(object sender, EventArgs e)
