@@ -211,7 +211,8 @@ namespace cgview.Tests
                     Assert.True(saved["Z1"] > 0);
 
                     TestApp.Get<TextBox>(fm, "txtCalVolumeZmax").Text = "3l";
-                    Assert.Contains("value = 3l", RunVolume(fm, false).Last());
+                    // A rejected field leaves only its error, no line of the earlier run.
+                    Assert.Contains("value = 3l", Assert.Single(RunVolume(fm, false)));
                 }
                 finally
                 {

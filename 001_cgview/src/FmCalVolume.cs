@@ -570,9 +570,11 @@ namespace cgview
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             //中断したかどうかを見て表示を変更
-            // A field that Check rejects ends the worker with e.Error, and no pass has run.
+            // A field that Check rejects ends the worker with e.Error, and no pass has run. The
+            // lines of an earlier run are cleared, so only the error is shown.
             if (e.Error != null)
             {
+                lstCalVolumeList.Items.Clear();
                 lstCalVolumeList.Items.Add(e.Error.Message);
             }
             else if (e.Cancelled == true)
