@@ -210,6 +210,21 @@ namespace cgview.Tests
                     }
                     Assert.True(saved["Z1"] > 0);
 
+                    // Zones unchecked part way through a pass leave the convergence test as the run
+                    // began it: the run goes on to the next pass, not ended as if all had converged.
+                    Button run = TestApp.Get<Button>(fm, "btCalVolumeDo");
+                    ListBox lines = TestApp.Get<ListBox>(fm, "lstCalVolumeList");
+                    string idle = run.Text;
+                    lines.Items.Clear();
+                    run.PerformClick();
+                    while (lines.Items.Count == 0 || Pass((string)lines.Items[0]) < 2 || ((string)lines.Items[0]).StartsWith("100%")) Application.DoEvents();
+                    int pass = Pass((string)lines.Items[0]);
+                    TestApp.Get<ToolStripMenuItem>(fm, "全解除ToolStripMenuItem").PerformClick();
+                    while (run.Text != idle && Pass((string)lines.Items[0]) == pass) Application.DoEvents();
+                    Assert.NotEqual(idle, run.Text);
+                    run.PerformClick();
+                    while (run.Text != idle) Application.DoEvents();
+
                     TestApp.Get<TextBox>(fm, "txtCalVolumeZmax").Text = "3l";
                     // A rejected field leaves only its error, no line of the earlier run.
                     Assert.Contains("value = 3l", Assert.Single(RunVolume(fm, false)));

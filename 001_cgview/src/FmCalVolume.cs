@@ -270,35 +270,46 @@ namespace cgview
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // nlpcnt is the highest pass number. A value below 1 runs no pass, and the totals stay
-            // at zero.
-            int nlpcnt = Int32.Parse(Check.ConvInt(label1.Text, this.txtCalVolumeLevel.Text));
-
-            #region パラメータのチェック
-
-            double xmin = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label2.Text + "Form", this.txtCalVolumeXmin.Text));
-            double ymin = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label3.Text + "Form", this.txtCalVolumeYmin.Text));
-            double zmin = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label4.Text + "Form", this.txtCalVolumeZmin.Text));
-            double xmax = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label2.Text + "To", this.txtCalVolumeXmax.Text));
-            double ymax = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label3.Text + "To", this.txtCalVolumeYmax.Text));
-            double zmax = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label4.Text + "To", this.txtCalVolumeZmax.Text));
-
-            double conv3_lower = double.Parse(Check.ConvDouble(this.groupBox2.Text + " " + this.label8.Text + " Mim", this.txtConvergence3Lower.Text));
-            double conv3_upper = double.Parse(Check.ConvDouble(this.groupBox2.Text + " " + this.label8.Text + " Max", this.txtConvergence3Upper.Text));
-            double convl_lower = double.Parse(Check.ConvDouble(this.groupBox2.Text + " " + this.label9.Text + " Mim", this.txtConvergenceLevelLower.Text));
-            double convl_upper = double.Parse(Check.ConvDouble(this.groupBox2.Text + " " + this.label9.Text + " Max", this.txtConvergenceLevelUpper.Text));
-            #endregion
-
+            int nlpcnt = 0;
+            double xmin = 0, ymin = 0, zmin = 0, xmax = 0, ymax = 0, zmax = 0;
+            double conv3_lower = 0, conv3_upper = 0, convl_lower = 0, convl_upper = 0;
             // どれかチェックが入っているかどうか
             Boolean isCheck = false;
-            // isCheck only decides whether convergence can end the run early.
-            for (int i = 0; i < zns.Count; i++)
+            // The checks as the run starts, which the convergence test of every pass uses.
+            Boolean[] isChecked = new Boolean[zns.Count];
+            // The fields and the checks are read on the form's thread as the run starts. A field
+            // that Check rejects throws out of Invoke and ends the worker with e.Error.
+            this.Invoke((MethodInvoker)delegate
             {
-                if (chbCalVolumeResult.GetItemChecked(i))
+                // nlpcnt is the highest pass number. A value below 1 runs no pass, and the totals
+                // stay at zero.
+                nlpcnt = Int32.Parse(Check.ConvInt(label1.Text, this.txtCalVolumeLevel.Text));
+
+                #region パラメータのチェック
+
+                xmin = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label2.Text + "Form", this.txtCalVolumeXmin.Text));
+                ymin = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label3.Text + "Form", this.txtCalVolumeYmin.Text));
+                zmin = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label4.Text + "Form", this.txtCalVolumeZmin.Text));
+                xmax = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label2.Text + "To", this.txtCalVolumeXmax.Text));
+                ymax = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label3.Text + "To", this.txtCalVolumeYmax.Text));
+                zmax = double.Parse(Check.ConvDouble(this.groupBox1.Text + " " + label4.Text + "To", this.txtCalVolumeZmax.Text));
+
+                conv3_lower = double.Parse(Check.ConvDouble(this.groupBox2.Text + " " + this.label8.Text + " Mim", this.txtConvergence3Lower.Text));
+                conv3_upper = double.Parse(Check.ConvDouble(this.groupBox2.Text + " " + this.label8.Text + " Max", this.txtConvergence3Upper.Text));
+                convl_lower = double.Parse(Check.ConvDouble(this.groupBox2.Text + " " + this.label9.Text + " Mim", this.txtConvergenceLevelLower.Text));
+                convl_upper = double.Parse(Check.ConvDouble(this.groupBox2.Text + " " + this.label9.Text + " Max", this.txtConvergenceLevelUpper.Text));
+                #endregion
+
+                // isCheck only decides whether convergence can end the run early.
+                for (int i = 0; i < zns.Count; i++)
                 {
-                    isCheck = true;
+                    isChecked[i] = chbCalVolumeResult.GetItemChecked(i);
+                    if (isChecked[i])
+                    {
+                        isCheck = true;
+                    }
                 }
-            }
+            });
 
             bool isContinue = true;    // 精度条件を満たした場合に終了する。
             // Once isContinue is false the remaining passes run empty and do no work.
@@ -494,7 +505,7 @@ namespace cgview
                             convl_z = zvdatas[zns[i].Name].GetVolume(5) / voz;
                             zvdatas[zns[i].Name].SetVolume(8, convl_z);
                         }
-                        if (chbCalVolumeResult.GetItemChecked(i))   // 対象がチェックあり
+                        if (isChecked[i])   // 対象がチェックあり
                         {
                             if (convl_x < convl_lower || convl_x > convl_upper)
                             {
@@ -571,11 +582,12 @@ namespace cgview
         {
             //中断したかどうかを見て表示を変更
             // A field that Check rejects ends the worker with e.Error, and no pass has run. The
-            // lines of an earlier run are cleared, so only the error is shown.
+            // lines of an earlier run are cleared, so only the error is shown. Check's own
+            // message is shown, which Mono's Invoke wraps in another exception.
             if (e.Error != null)
             {
                 lstCalVolumeList.Items.Clear();
-                lstCalVolumeList.Items.Add(e.Error.Message);
+                lstCalVolumeList.Items.Add(e.Error.GetBaseException().Message);
             }
             else if (e.Cancelled == true)
             {
