@@ -300,6 +300,7 @@ namespace cgview
             this.Controls.Add(this.txtCalVolumeLevel);
             this.Controls.Add(this.label1);
             this.Name = "FmCalVolume";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FmCalVolume_FormClosing);
             this.contextMenuStrip.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

@@ -206,6 +206,14 @@ namespace cgview
             this.Close();
         }
         /// <summary>
+        /// 画面を閉じるとき
+        /// </summary>
+        private void FmCalVolume_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // A running calculation is stopped, so its worker calls no more onto the closed form.
+            backgroundWorker1.CancelAsync();
+        }
+        /// <summary>
         /// ボタンbtCalVolumeResultSaveをクリックしたとき
         /// </summary>
         private void btCalVolumeResultSave_Click(object sender, EventArgs e)
