@@ -68,6 +68,12 @@ namespace cgview.Tests
                     Assert.StartsWith("Check End", TestApp.Get<TextBox>(fm, "txtLog").Text);
                     fm.Close();
 
+                    // Closing the window part way through a run stops its scan.
+                    using (TestApp.WhenShown(f => f is FmModelCheck && TestApp.Get<bool>(f, "IsChecking"), f => f.Close()))
+                        fm = RunCheck(top, "20000");
+                    Assert.True(fm.IsDisposed);
+                    Assert.NotEqual("Scan status:20000/20000", TestApp.Get<Label>(fm, "lblChecking").Text);
+
                     foreach (string[] c in new[] { new[] { "Z1 1 -2 Z2 -1", "2\n1 0", "is no Zone" },
                                                    new[] { "Z1 1 Z2 2 Z3 -1", "3\n1 2 0", "is Overlap Zone" } })
                     {
@@ -204,8 +210,24 @@ namespace cgview.Tests
                     }
                     Assert.True(saved["Z1"] > 0);
 
+                    // Zones unchecked part way through a pass leave the convergence test as the run
+                    // began it: the run goes on to the next pass, not ended as if all had converged.
+                    Button run = TestApp.Get<Button>(fm, "btCalVolumeDo");
+                    ListBox lines = TestApp.Get<ListBox>(fm, "lstCalVolumeList");
+                    string idle = run.Text;
+                    lines.Items.Clear();
+                    run.PerformClick();
+                    while (lines.Items.Count == 0 || Pass((string)lines.Items[0]) < 2 || ((string)lines.Items[0]).StartsWith("100%")) Application.DoEvents();
+                    int pass = Pass((string)lines.Items[0]);
+                    TestApp.Get<ToolStripMenuItem>(fm, "全解除ToolStripMenuItem").PerformClick();
+                    while (run.Text != idle && Pass((string)lines.Items[0]) == pass) Application.DoEvents();
+                    Assert.NotEqual(idle, run.Text);
+                    run.PerformClick();
+                    while (run.Text != idle) Application.DoEvents();
+
                     TestApp.Get<TextBox>(fm, "txtCalVolumeZmax").Text = "3l";
-                    Assert.Contains("value = 3l", RunVolume(fm, false).Last());
+                    // A rejected field leaves only its error, no line of the earlier run.
+                    Assert.Contains("value = 3l", Assert.Single(RunVolume(fm, false)));
                 }
                 finally
                 {
