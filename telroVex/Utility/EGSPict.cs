@@ -221,7 +221,7 @@ namespace telroVex.Utility
                 case "ARB":
                     return new ARB(no, d[0], d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9], d[10], d[11],
                         d[12], d[13], d[14], d[15], d[16], d[17], d[18], d[19], d[20], d[21], d[22], d[23],
-                        (int)d[24], (int)d[25], (int)d[26], (int)d[27], (int)d[28], (int)d[29]);
+                        d[24], d[25], d[26], d[27], d[28], d[29]);
                 case "HEX": return new HEX(no, d[0], d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9]);
                 case "HAF": return new HAF(no, d[0], d[1], d[2], d[3]);
                 default: return new GEL(no, d[0], d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9], d[10], d[11]);
