@@ -88,8 +88,8 @@ namespace UserClasses
         public string MemoryUnit;
         public double MemoryStep ;
         public double ArrowSize;
-        public double AixsTextSize;
-        public int AixsTextStep;
+        public double AxisTextSize;
+        public int AxisTextStep;
         public bool VisibleTitle;
         public List<string> Title;
         public bool VisibleMemoText;
@@ -139,8 +139,8 @@ namespace UserClasses
                 MemoryUnit = "cm";
                 MemoryStep = 1;
                 ArrowSize = 1;
-                AixsTextSize = 1;
-                AixsTextStep = 5;
+                AxisTextSize = 1;
+                AxisTextStep = 5;
 
                 //Title
                 VisibleTitle = false;

@@ -224,8 +224,8 @@ namespace cgview
                     vs.MemoryUnit = iniCGView.AxUnits;
                     vs.MemoryStep = iniCGView.AxDivSpace; 
                     vs.ArrowSize = iniCGView.AxAllowSize; 
-                    vs.AixsTextSize = iniCGView.AxStrSize;
-                    vs.AixsTextStep = iniCGView.AxStrSpace;
+                    vs.AxisTextSize = iniCGView.AxStrSize;
+                    vs.AxisTextStep = iniCGView.AxStrSpace;
 
                     // 設定ファイルのメニュー使用可
                     設定SToolStripMenuItem.Enabled = true;
@@ -622,8 +622,8 @@ namespace cgview
                     vs.MemoryUnit = iniCGView.AxUnits;
                     vs.MemoryStep = iniCGView.AxDivSpace;
                     vs.ArrowSize = iniCGView.AxAllowSize;
-                    vs.AixsTextSize = iniCGView.AxStrSize;
-                    vs.AixsTextStep = iniCGView.AxStrSpace;
+                    vs.AxisTextSize = iniCGView.AxStrSize;
+                    vs.AxisTextStep = iniCGView.AxStrSpace;
 
                     // 設定ファイルのメニュー使用可
                     設定SToolStripMenuItem.Enabled = true;

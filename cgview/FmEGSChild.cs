@@ -1494,8 +1494,8 @@ namespace cgview
             this.rootForm.vs.MemoryUnit = this.rootForm.iniCGView.AxUnits;
             this.rootForm.vs.MemoryStep = this.rootForm.iniCGView.AxDivSpace;
             this.rootForm.vs.ArrowSize = this.rootForm.iniCGView.AxAllowSize;
-            this.rootForm.vs.AixsTextSize = this.rootForm.iniCGView.AxStrSize;
-            this.rootForm.vs.AixsTextStep = this.rootForm.iniCGView.AxStrSpace;
+            this.rootForm.vs.AxisTextSize = this.rootForm.iniCGView.AxStrSize;
+            this.rootForm.vs.AxisTextStep = this.rootForm.iniCGView.AxStrSpace;
             this.rootForm.vs.CutAreaDo = this.rootForm.iniCGView.CutOnOff;
             // CutGeos[0].Data holds the minimum and maximum in pairs per axis: 0-1 for X, 2-3 for
             // Y, 4-5 for Z.

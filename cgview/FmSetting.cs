@@ -230,10 +230,10 @@ namespace cgview
             this.txtArrowSize.Text = vs.ArrowSize.ToString();
 
             //Memory軸の番号の大きさを設定
-            this.txtFontSize.Text = vs.AixsTextSize.ToString();
+            this.txtFontSize.Text = vs.AxisTextSize.ToString();
 
             //Memory軸の番号の間隔を設定
-            this.txtFontStep.Text = vs.AixsTextStep.ToString();
+            this.txtFontStep.Text = vs.AxisTextStep.ToString();
 
             //不等位により分割を使用するか否かを設定
             this.chCutBoxDo.Checked = vs.CutAreaDo;
@@ -464,10 +464,10 @@ namespace cgview
                 vs.ArrowSize = double.Parse(Check.ConvDouble(this.label10.Text, this.txtArrowSize.Text));
 
                 //Memory軸の番号の大きさを設定
-                vs.AixsTextSize = double.Parse(Check.ConvDouble(this.label9.Text, this.txtFontSize.Text));
+                vs.AxisTextSize = double.Parse(Check.ConvDouble(this.label9.Text, this.txtFontSize.Text));
 
                 //Memory軸の番号の間隔を設定
-                vs.AixsTextStep = int.Parse(Check.ConvInt(this.label8.Text, this.txtFontStep.Text));
+                vs.AxisTextStep = int.Parse(Check.ConvInt(this.label8.Text, this.txtFontStep.Text));
 
                 //不等位により分割を使用するか否かを設定
                 vs.CutAreaDo = this.chCutBoxDo.Checked;

@@ -647,8 +647,8 @@ namespace cgview
 				vs.MemoryUnit = AxUnits;
 				vs.MemoryStep = AxDivSpace;
 				vs.ArrowSize = AxAllowSize;
-				vs.AixsTextSize = AxStrSize;
-				vs.AixsTextStep = AxStrSpace;
+				vs.AxisTextSize = AxStrSize;
+				vs.AxisTextStep = AxStrSpace;
 				vs.CutAreaDo = CutOnOff;
 				// Data holds min and max in pairs per axis, so the even indices are the minimums
 				// and the odd indices the maximums.
