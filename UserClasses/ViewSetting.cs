@@ -206,18 +206,17 @@ namespace UserClasses
                     Geom[m] = new ViewSetting_Core(ep.Geoms[m].Number.ToString(), ep.Geoms[m].Number, true);
                 }
                 ///Zone////////
-                int MinMat = 1;
+                int MaxMat = 1;
                 Zone = new ViewSetting_Core[ep.Count];
                 for (int m = 0; m < ep.Count; m++)
                 {
                   Zone[m]=new ViewSetting_Core(ep[m].Name, m+1, true);
-                  int Mat = ep[m].Material;
-                  MinMat = Math.Max(Mat, MinMat);
+                  MaxMat = Math.Max(ep[m].Material, MaxMat);
                 }
 
                 ///Material////////
-                Material = new ViewSetting_Core[MinMat];
-                for (int m = 0; m < MinMat; m++)
+                Material = new ViewSetting_Core[MaxMat];
+                for (int m = 0; m < MaxMat; m++)
                 {
                     Material[m] = new ViewSetting_Core((m + 1).ToString(), m + 1, true);
                 }
