@@ -36,7 +36,7 @@ namespace telroVex.Core
                 {
                     // n is the index of the current nuclide and starts at -1, so an emission line
                     // before any header makes this[n] throw.
-                    int n = -1; string s; int ppp;
+                    int n = -1; string s; int type;
                     while (sr.EndOfStream == false)
                     {
                         s = sr.ReadLine();
@@ -44,13 +44,13 @@ namespace telroVex.Core
                         // then dropped by the switch below.
                         if (StrUtil.TryStrToInt(s.Substring(0, 1)) == true)
                         {
-                            ppp = int.Parse(s.Substring(0, 1));
+                            type = int.Parse(s.Substring(0, 1));
                             // Columns 1-12 are divided by 100 before storage, and columns 13-24
                             // are stored as read. For example "    5.000E+01" in columns 1-12 is
                             // stored as 0.5.
                             var er = new RadiateEner(
                                 double.Parse(s.Substring(1, 12).Trim()) / 100, double.Parse(s.Substring(13, 12).Trim()));
-                            switch (ppp)
+                            switch (type)
                             {
                                 case 1:
                                     this[n].Photon1.Add(er); break;
