@@ -276,10 +276,10 @@ namespace telroVex.Core
                 double v5_pn = 1.0115230681268417 / (p + v6_pn);
                 double v4_pn = 195.0 / 371.0 / (p + v5_pn);
                 double v3_pn = 53.0 / 210.0 / (p + v4_pn);
-                double v2_pn = 21.0 / 630.0 / (p + v3_pn);
+                double v2_pn = 1.0 / 30.0 / (p + v3_pn);
                 double v1_pn = 1.0 / 12.0 / (p + v2_pn);
 
-                return (Math.Sqrt(6.283185307179586 / p) * Math.Exp(p * (Math.Log(p) - 1) + v1_pn) / ikai);
+                return (Math.Sqrt(2.0 * Math.PI / p) * Math.Exp(p * (Math.Log(p) - 1) + v1_pn) / ikai);
             }
             catch
             {
@@ -306,10 +306,10 @@ namespace telroVex.Core
                 double v5_pn = 1.0115230681268417 / (p + v6_pn);
                 double v4_pn = 195.0 / 371.0 / (p + v5_pn);
                 double v3_pn = 53.0 / 210.0 / (p + v4_pn);
-                double v2_pn = 21.0 / 630.0 / (p + v3_pn);
+                double v2_pn = 1.0 / 30.0 / (p + v3_pn);
                 double v1_pn = 1.0 / 12.0 / (p + v2_pn);
 
-                return ((p - 0.5) * Math.Log(p) + 0.5 * Math.Log(6.283185307179586) - p + v1_pn + ikai);
+                return ((p - 0.5) * Math.Log(p) + 0.5 * Math.Log(2.0 * Math.PI) - p + v1_pn + ikai);
             }
             catch
             {
