@@ -558,19 +558,19 @@ namespace telroVex.Core
         int maxLen = 0;
         foreach (string row in rows)
         {
-          string[] celss = row.Split('\t');
-          maxLen = Math.Max(maxLen, celss.Length);
+          string[] cells = row.Split('\t');
+          maxLen = Math.Max(maxLen, cells.Length);
         }
         // The width is the longest row, and shorter rows are padded with "". Rows "a\tb" and "c"
         // give a 2x2 array where [1,1] is "".
         string[,] ss = new string[maxLen, rows.Length];
         for (int r = 0; r < rows.Length; r++)
         {
-          string[] celss = rows[r].Split('\t');
+          string[] cells = rows[r].Split('\t');
           for (int c = 0; c < maxLen; c++)
           {
-            if (c < celss.Length)
-              ss[c, r] = celss[c];
+            if (c < cells.Length)
+              ss[c, r] = cells[c];
             else
               ss[c, r] = "";
           }
