@@ -221,7 +221,6 @@ namespace telroVex.Core
         {
           if (showNumber && NumberFormat != null)
           {
-            string.Format(NumberFormat, r + 1);
             Rows[r].HeaderCell.Value = string.Format(NumberFormat, r + 1);
           }
         }
