@@ -467,7 +467,7 @@ namespace telroVex.Core
       }
     }
 
-    public void SetRangeValues(DataGridViewSelectedCellCollection cellCollection)
+    public void ClearRangeValues(DataGridViewSelectedCellCollection cellCollection)
     {
       for (int i = 0; i < cellCollection.Count; i++)
       {
@@ -596,7 +596,7 @@ namespace telroVex.Core
       }
       else
       {
-        SetRangeValues(SelectedCells);
+        ClearRangeValues(SelectedCells);
       }
     }
     private void miCopy_Click(object sender, EventArgs e)
