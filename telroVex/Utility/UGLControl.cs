@@ -1469,9 +1469,9 @@ namespace telroVex.Utility
             // Each arrow head is built from 0.05 of the segment length and a width of 0.010 of it.
             // With maxRange 100, the 200-unit axis gives an offset of 10 and a width argument of
             // 2.
-            glAllow(new Vector3d(-maxRange, 0, 0), new Vector3d(maxRange, 0, 0), 0.05, 0.010);  //X軸
-            glAllow(new Vector3d(0, -maxRange, 0), new Vector3d(0, maxRange, 0), 0.05, 0.010);  //Y軸
-            glAllow(new Vector3d(0, 0, -maxRange), new Vector3d(0, 0, maxRange), 0.05, 0.010);  //Z軸
+            glArrow(new Vector3d(-maxRange, 0, 0), new Vector3d(maxRange, 0, 0), 0.05, 0.010);  //X軸
+            glArrow(new Vector3d(0, -maxRange, 0), new Vector3d(0, maxRange, 0), 0.05, 0.010);  //Y軸
+            glArrow(new Vector3d(0, 0, -maxRange), new Vector3d(0, 0, maxRange), 0.05, 0.010);  //Z軸
 
             // Labels sit 1% past each axis end so they clear the arrow tip. With maxRange 100 they
             // sit at 101.
@@ -1534,28 +1534,28 @@ namespace telroVex.Utility
         }
 
         //ベクトル描画
-        public void glAllow(Vector3d p0, Vector3d p1, double allowLen, double allowWidth)
+        public void glArrow(Vector3d p0, Vector3d p1, double arrowLen, double arrowWidth)
         {
             try
             {
                 //線分の描画
                 glLine(p0, p1);
 
-                // The offset points back from p1 toward p0 and is allowLen times the full segment,
+                // The offset points back from p1 toward p0 and is arrowLen times the full segment,
                 // so head size scales with segment length.
-                Vector3d aaa = p1 - p0;
-                double ox = -allowLen * aaa.X;
-                double oy = -allowLen * aaa.Y;
-                double oz = -allowLen * aaa.Z;
+                Vector3d dir = p1 - p0;
+                double ox = -arrowLen * dir.X;
+                double oy = -arrowLen * dir.Y;
+                double oz = -arrowLen * dir.Z;
 
-                // The width argument is segment length times allowWidth. A zero-length segment
+                // The width argument is segment length times arrowWidth. A zero-length segment
                 // gives a zero offset and zero width.
-                TRC cood = new TRC(1, p1.X, p1.Y, p1.Z, ox, oy, oz, 0, new Vector3d(p0 - p1).Length * allowWidth);
-                cood.MakeSurface();
+                TRC head = new TRC(1, p1.X, p1.Y, p1.Z, ox, oy, oz, 0, (p0 - p1).Length * arrowWidth);
+                head.MakeSurface();
 
                 // Every surface is outlined with a line loop, so the head is drawn as wireframe,
                 // not filled.
-                foreach (Surface s in cood.Surf)
+                foreach (Surface s in head.Surf)
                 {
                     glLineLoop(s.Vert);
                 }
@@ -1563,7 +1563,7 @@ namespace telroVex.Utility
             catch (Exception ex) { throw ex; }
         }
         //ベクトル描画
-        public void glAllow(Vector3d p0, Vector3d p1, double allowLen, double allowWidth, OpenTK.Matrix4d scale)
+        public void glArrow(Vector3d p0, Vector3d p1, double arrowLen, double arrowWidth, OpenTK.Matrix4d scale)
         {
             try
             {
@@ -1575,15 +1575,15 @@ namespace telroVex.Utility
                 //線分の描画
                 glLine(pp0, pp1);
 
-                Vector3d aaa = pp1 - pp0;
-                double ox = -allowLen * aaa.X;
-                double oy = -allowLen * aaa.Y;
-                double oz = -allowLen * aaa.Z;
+                Vector3d dir = pp1 - pp0;
+                double ox = -arrowLen * dir.X;
+                double oy = -arrowLen * dir.Y;
+                double oz = -arrowLen * dir.Z;
                 // The same arguments as the overload above, taken from the transformed points.
-                TRC cood = new TRC(1, pp1.X, pp1.Y, pp1.Z, ox, oy, oz, 0, (pp0 - pp1).Length * allowWidth);
-                cood.MakeSurface();
+                TRC head = new TRC(1, pp1.X, pp1.Y, pp1.Z, ox, oy, oz, 0, (pp0 - pp1).Length * arrowWidth);
+                head.MakeSurface();
 
-                foreach (Surface s in cood.Surf)
+                foreach (Surface s in head.Surf)
                 {
                     glLineLoop(s.Vert);
                 }
