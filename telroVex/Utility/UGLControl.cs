@@ -408,9 +408,9 @@ namespace telroVex.Utility
                     // 180 degrees, leaves world Y to the right and world X up.
                     case DirectionType.YX:
                         rz = OpenTK.Matrix4d.RotateZ(-rad2);
-                        ry = OpenTK.Matrix4d.RotateX(Math.PI);
+                        rx = OpenTK.Matrix4d.RotateX(Math.PI);
                         matRotate = OpenTK.Matrix4d.Mult(matRotate, rz);
-                        matRotate = OpenTK.Matrix4d.Mult(matRotate, ry);
+                        matRotate = OpenTK.Matrix4d.Mult(matRotate, rx);
                         break;
 
                     // Y by -90 degrees, then Z by -90 degrees, leaves world Y to the right and
