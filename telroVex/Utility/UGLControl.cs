@@ -1449,7 +1449,7 @@ namespace telroVex.Utility
                             // 10 tall.
                             chrLine.Scale(size, size, size);
                             // pos is added after scaling, so it is never multiplied by size.
-                            chrLine += new Vector3d(pos.X, pos.Y, pos.Z);
+                            chrLine += pos;
                             OpenTK.Graphics.OpenGL.GL.Vertex3(chrLine.X, chrLine.Y, chrLine.Z);
 
                         }
