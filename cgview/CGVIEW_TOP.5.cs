@@ -160,7 +160,7 @@ namespace cgview
         {
             // Slot numbers are 1-based (1 to 10) and map to array index no - 1.
             iniCGView.MyEyePos[no - 1] = glc.EyeLen;
-            iniCGView.MyTMat[no - 1] = glc.matTranc;
+            iniCGView.MyTMat[no - 1] = glc.matTranslate;
             iniCGView.MyRMat[no - 1] = glc.matRotate;
         }
         /// <summary>
@@ -174,7 +174,7 @@ namespace cgview
             if (iniCGView.MyEyePos[no - 1] >= 0)
             {
                 glc.EyeLen = iniCGView.MyEyePos[no - 1];
-                glc.matTranc = iniCGView.MyTMat[no - 1];
+                glc.matTranslate = iniCGView.MyTMat[no - 1];
                 glc.matRotate = iniCGView.MyRMat[no - 1];
             }
             else

@@ -159,7 +159,7 @@ namespace cgview.Tests
             {
                 top.glc.EyeLen = 7.5;
                 top.glc.matRotate = Matrix4d.RotateY(0.4);
-                top.glc.matTranc = Matrix4d.CreateTranslation(3, -1, 0);
+                top.glc.matTranslate = Matrix4d.CreateTranslation(3, -1, 0);
                 TestApp.Click(top, "slot2Save_Click");
                 TestApp.Click(top, "視点110のファイル保存0ToolStripMenuItem_Click");
                 using (var next = new CGVIEW_TOP())
@@ -169,7 +169,7 @@ namespace cgview.Tests
                     TestApp.Click(next, "slot2Load_Click");
                     Assert.Equal(7.5, next.glc.EyeLen);
                     Assert.Equal(Matrix4d.RotateY(0.4), next.glc.matRotate);
-                    Assert.Equal(Matrix4d.CreateTranslation(3, -1, 0), next.glc.matTranc);
+                    Assert.Equal(Matrix4d.CreateTranslation(3, -1, 0), next.glc.matTranslate);
                     Assert.True(next.iniCGView.MyEyePos[8] < 0);
                     next.Close();
                 }

@@ -188,14 +188,14 @@ namespace cgview.Tests
             {
                 top.glc.EyeLen = 12.5;
                 top.glc.matRotate = Matrix4d.RotateX(0.3);
-                top.glc.matTranc = Matrix4d.CreateTranslation(1, 2, 0);
+                top.glc.matTranslate = Matrix4d.CreateTranslation(1, 2, 0);
                 TestApp.Click(top, "slot4Save_Click");
                 TestApp.Click(top, "xYToolStripMenuItem_Click");
                 top.glc.EyeLen = 3;
                 TestApp.Click(top, "slot4Load_Click");
                 Assert.Equal(12.5, top.glc.EyeLen);
                 Assert.Equal(Matrix4d.RotateX(0.3), top.glc.matRotate);
-                Assert.Equal(Matrix4d.CreateTranslation(1, 2, 0), top.glc.matTranc);
+                Assert.Equal(Matrix4d.CreateTranslation(1, 2, 0), top.glc.matTranslate);
             });
         }
 

@@ -49,7 +49,7 @@ namespace telroVex.Utility
         private double[,] CharLineData;
 
         //変換行列を保持
-        public OpenTK.Matrix4d matTranc;
+        public OpenTK.Matrix4d matTranslate;
         /// <summary>
         /// These are public, but any change takes effect only at the next glResize. Setting
         /// Direction overwrites both.
@@ -165,7 +165,7 @@ namespace telroVex.Utility
                 // Screen y grows downward while GL y grows upward, hence the negation.
                 double vy = (double)-(e.Y - MousePoint.Y) / (double)this.ClientSize.Height * 2.0 * R;
                 OpenTK.Matrix4d mat2 = OpenTK.Matrix4d.CreateTranslation(vx, vy, 0);
-                matTranc = OpenTK.Matrix4d.Mult(matTranc, mat2);
+                matTranslate = OpenTK.Matrix4d.Mult(matTranslate, mat2);
             }
             else if (MouseDownR == 1)
             {
@@ -214,7 +214,7 @@ namespace telroVex.Utility
                     double upp = EyeLen * 1.5 * 2.0 / Math.Min(this.ClientSize.Width, this.ClientSize.Height);
                     double vx = (this.ClientSize.Width - (e.X + MouseDownPoint.X)) * 0.5 * upp;
                     double vy = ((e.Y + MouseDownPoint.Y) - this.ClientSize.Height) * 0.5 * upp;
-                    matTranc = OpenTK.Matrix4d.Mult(matTranc, OpenTK.Matrix4d.CreateTranslation(vx, vy, 0));
+                    matTranslate = OpenTK.Matrix4d.Mult(matTranslate, OpenTK.Matrix4d.CreateTranslation(vx, vy, 0));
                     EyeLen *= Math.Max((double)Math.Abs(e.X - MouseDownPoint.X) / this.ClientSize.Width,
                         (double)Math.Abs(e.Y - MouseDownPoint.Y) / this.ClientSize.Height);
                 }
@@ -237,11 +237,11 @@ namespace telroVex.Utility
                 MousePoint = new System.Drawing.Point();
 
                 //行列初期化
-                matTranc = new Matrix4d();
+                matTranslate = new Matrix4d();
                 matRotate = new Matrix4d();
                 // Both matrices must be identity, not the all-zero default from the lines above,
                 // or every vertex would collapse to the origin.
-                matTranc = OpenTK.Matrix4d.Identity;
+                matTranslate = OpenTK.Matrix4d.Identity;
                 matRotate = OpenTK.Matrix4d.Identity;
 
                 //座標表示方向
@@ -371,7 +371,7 @@ namespace telroVex.Utility
                 // Translation is multiplied in before rotation, so vertices are rotated first and
                 // then translated. Panning therefore moves along screen axes whatever the current
                 // rotation.
-                OpenTK.Graphics.OpenGL.GL.MultMatrix(ref matTranc);   //平行移動
+                OpenTK.Graphics.OpenGL.GL.MultMatrix(ref matTranslate);   //平行移動
                 OpenTK.Graphics.OpenGL.GL.MultMatrix(ref matRotate);  //回転行列
 
             }
@@ -386,7 +386,7 @@ namespace telroVex.Utility
             {
                 // Choosing a direction discards any pan and any mouse rotation.
                 directionType = value;
-                this.matTranc = OpenTK.Matrix4d.Identity;
+                this.matTranslate = OpenTK.Matrix4d.Identity;
                 this.matRotate = OpenTK.Matrix4d.Identity;
 
                 const double rad2 = Math.PI / 2;
