@@ -49,7 +49,7 @@ namespace telroVex.Utility
         private double[,] CharLineData;
 
         //変換行列を保持
-        public OpenTK.Matrix4d matTranc;
+        public OpenTK.Matrix4d matTranslate;
         /// <summary>
         /// These are public, but any change takes effect only at the next glResize. Setting
         /// Direction overwrites both.
@@ -165,7 +165,7 @@ namespace telroVex.Utility
                 // Screen y grows downward while GL y grows upward, hence the negation.
                 double vy = (double)-(e.Y - MousePoint.Y) / (double)this.ClientSize.Height * 2.0 * R;
                 OpenTK.Matrix4d mat2 = OpenTK.Matrix4d.CreateTranslation(vx, vy, 0);
-                matTranc = OpenTK.Matrix4d.Mult(matTranc, mat2);
+                matTranslate = OpenTK.Matrix4d.Mult(matTranslate, mat2);
             }
             else if (MouseDownR == 1)
             {
@@ -214,7 +214,7 @@ namespace telroVex.Utility
                     double upp = EyeLen * 1.5 * 2.0 / Math.Min(this.ClientSize.Width, this.ClientSize.Height);
                     double vx = (this.ClientSize.Width - (e.X + MouseDownPoint.X)) * 0.5 * upp;
                     double vy = ((e.Y + MouseDownPoint.Y) - this.ClientSize.Height) * 0.5 * upp;
-                    matTranc = OpenTK.Matrix4d.Mult(matTranc, OpenTK.Matrix4d.CreateTranslation(vx, vy, 0));
+                    matTranslate = OpenTK.Matrix4d.Mult(matTranslate, OpenTK.Matrix4d.CreateTranslation(vx, vy, 0));
                     EyeLen *= Math.Max((double)Math.Abs(e.X - MouseDownPoint.X) / this.ClientSize.Width,
                         (double)Math.Abs(e.Y - MouseDownPoint.Y) / this.ClientSize.Height);
                 }
@@ -237,11 +237,11 @@ namespace telroVex.Utility
                 MousePoint = new System.Drawing.Point();
 
                 //行列初期化
-                matTranc = new Matrix4d();
+                matTranslate = new Matrix4d();
                 matRotate = new Matrix4d();
                 // Both matrices must be identity, not the all-zero default from the lines above,
                 // or every vertex would collapse to the origin.
-                matTranc = OpenTK.Matrix4d.Identity;
+                matTranslate = OpenTK.Matrix4d.Identity;
                 matRotate = OpenTK.Matrix4d.Identity;
 
                 //座標表示方向
@@ -371,7 +371,7 @@ namespace telroVex.Utility
                 // Translation is multiplied in before rotation, so vertices are rotated first and
                 // then translated. Panning therefore moves along screen axes whatever the current
                 // rotation.
-                OpenTK.Graphics.OpenGL.GL.MultMatrix(ref matTranc);   //平行移動
+                OpenTK.Graphics.OpenGL.GL.MultMatrix(ref matTranslate);   //平行移動
                 OpenTK.Graphics.OpenGL.GL.MultMatrix(ref matRotate);  //回転行列
 
             }
@@ -386,7 +386,7 @@ namespace telroVex.Utility
             {
                 // Choosing a direction discards any pan and any mouse rotation.
                 directionType = value;
-                this.matTranc = OpenTK.Matrix4d.Identity;
+                this.matTranslate = OpenTK.Matrix4d.Identity;
                 this.matRotate = OpenTK.Matrix4d.Identity;
 
                 const double rad2 = Math.PI / 2;
@@ -408,9 +408,9 @@ namespace telroVex.Utility
                     // 180 degrees, leaves world Y to the right and world X up.
                     case DirectionType.YX:
                         rz = OpenTK.Matrix4d.RotateZ(-rad2);
-                        ry = OpenTK.Matrix4d.RotateX(Math.PI);
+                        rx = OpenTK.Matrix4d.RotateX(Math.PI);
                         matRotate = OpenTK.Matrix4d.Mult(matRotate, rz);
-                        matRotate = OpenTK.Matrix4d.Mult(matRotate, ry);
+                        matRotate = OpenTK.Matrix4d.Mult(matRotate, rx);
                         break;
 
                     // Y by -90 degrees, then Z by -90 degrees, leaves world Y to the right and
@@ -1449,7 +1449,7 @@ namespace telroVex.Utility
                             // 10 tall.
                             chrLine.Scale(size, size, size);
                             // pos is added after scaling, so it is never multiplied by size.
-                            chrLine += new Vector3d(pos.X, pos.Y, pos.Z);
+                            chrLine += pos;
                             OpenTK.Graphics.OpenGL.GL.Vertex3(chrLine.X, chrLine.Y, chrLine.Z);
 
                         }
@@ -1469,9 +1469,9 @@ namespace telroVex.Utility
             // Each arrow head is built from 0.05 of the segment length and a width of 0.010 of it.
             // With maxRange 100, the 200-unit axis gives an offset of 10 and a width argument of
             // 2.
-            glAllow(new Vector3d(-maxRange, 0, 0), new Vector3d(maxRange, 0, 0), 0.05, 0.010);  //X軸
-            glAllow(new Vector3d(0, -maxRange, 0), new Vector3d(0, maxRange, 0), 0.05, 0.010);  //Y軸
-            glAllow(new Vector3d(0, 0, -maxRange), new Vector3d(0, 0, maxRange), 0.05, 0.010);  //Z軸
+            glArrow(new Vector3d(-maxRange, 0, 0), new Vector3d(maxRange, 0, 0), 0.05, 0.010);  //X軸
+            glArrow(new Vector3d(0, -maxRange, 0), new Vector3d(0, maxRange, 0), 0.05, 0.010);  //Y軸
+            glArrow(new Vector3d(0, 0, -maxRange), new Vector3d(0, 0, maxRange), 0.05, 0.010);  //Z軸
 
             // Labels sit 1% past each axis end so they clear the arrow tip. With maxRange 100 they
             // sit at 101.
@@ -1534,28 +1534,28 @@ namespace telroVex.Utility
         }
 
         //ベクトル描画
-        public void glAllow(Vector3d p0, Vector3d p1, double allowLen, double allowWidth)
+        public void glArrow(Vector3d p0, Vector3d p1, double arrowLen, double arrowWidth)
         {
             try
             {
                 //線分の描画
                 glLine(p0, p1);
 
-                // The offset points back from p1 toward p0 and is allowLen times the full segment,
+                // The offset points back from p1 toward p0 and is arrowLen times the full segment,
                 // so head size scales with segment length.
-                Vector3d aaa = p1 - p0;
-                double ox = -allowLen * aaa.X;
-                double oy = -allowLen * aaa.Y;
-                double oz = -allowLen * aaa.Z;
+                Vector3d dir = p1 - p0;
+                double ox = -arrowLen * dir.X;
+                double oy = -arrowLen * dir.Y;
+                double oz = -arrowLen * dir.Z;
 
-                // The width argument is segment length times allowWidth. A zero-length segment
+                // The width argument is segment length times arrowWidth. A zero-length segment
                 // gives a zero offset and zero width.
-                TRC cood = new TRC(1, p1.X, p1.Y, p1.Z, ox, oy, oz, 0, new Vector3d(p0 - p1).Length * allowWidth);
-                cood.MakeSurface();
+                TRC head = new TRC(1, p1.X, p1.Y, p1.Z, ox, oy, oz, 0, (p0 - p1).Length * arrowWidth);
+                head.MakeSurface();
 
                 // Every surface is outlined with a line loop, so the head is drawn as wireframe,
                 // not filled.
-                foreach (Surface s in cood.Surf)
+                foreach (Surface s in head.Surf)
                 {
                     glLineLoop(s.Vert);
                 }
@@ -1563,7 +1563,7 @@ namespace telroVex.Utility
             catch (Exception ex) { throw ex; }
         }
         //ベクトル描画
-        public void glAllow(Vector3d p0, Vector3d p1, double allowLen, double allowWidth, OpenTK.Matrix4d scale)
+        public void glArrow(Vector3d p0, Vector3d p1, double arrowLen, double arrowWidth, OpenTK.Matrix4d scale)
         {
             try
             {
@@ -1575,15 +1575,15 @@ namespace telroVex.Utility
                 //線分の描画
                 glLine(pp0, pp1);
 
-                Vector3d aaa = pp1 - pp0;
-                double ox = -allowLen * aaa.X;
-                double oy = -allowLen * aaa.Y;
-                double oz = -allowLen * aaa.Z;
+                Vector3d dir = pp1 - pp0;
+                double ox = -arrowLen * dir.X;
+                double oy = -arrowLen * dir.Y;
+                double oz = -arrowLen * dir.Z;
                 // The same arguments as the overload above, taken from the transformed points.
-                TRC cood = new TRC(1, pp1.X, pp1.Y, pp1.Z, ox, oy, oz, 0, (pp0 - pp1).Length * allowWidth);
-                cood.MakeSurface();
+                TRC head = new TRC(1, pp1.X, pp1.Y, pp1.Z, ox, oy, oz, 0, (pp0 - pp1).Length * arrowWidth);
+                head.MakeSurface();
 
-                foreach (Surface s in cood.Surf)
+                foreach (Surface s in head.Surf)
                 {
                     glLineLoop(s.Vert);
                 }
