@@ -271,13 +271,11 @@ namespace cgview
                 EGSPict egs = new EGSPict(-1);
                 egs.Read(fName);
 
-                int j = egs.Geoms.Count;
-                int k = egs.Count;
 
                 // One column more than the body and zone counts is allocated, so the last column
                 // stays empty.
-                CGGeom = new string[32 ,j+1];
-                CGZone = new string[1 + MAX_BODY , k+1];
+                CGGeom = new string[32 ,egs.Geoms.Count+1];
+                CGZone = new string[1 + MAX_BODY , egs.Count+1];
                 for (int i = 0; i < egs.Geoms.Count; i++)
                 {
                     CGGeom[0, i] = egs.Geoms[i].Number.ToString();
@@ -332,7 +330,7 @@ namespace cgview
 
 
                 // スペース区切りで分割していく
-                bool alart = true;
+                bool alert = true;
                 string line;
                 // The whole file is split into one flat list of tokens, so line breaks carry no
                 // meaning for parsing. Only single spaces separate tokens, and a tab stays inside
@@ -344,12 +342,12 @@ namespace cgview
                     {
                         // The 250-column warning is shown at most once per file, and the line is
                         // still parsed.
-                        if (alart)
+                        if (alert)
                         {
                             if (rootForm.Language_Japnanes) MessageBox.Show("1行が250カラムを越えています。250カラム以内で改行してください。");
                             else MessageBox.Show("Line 250 exceeds the column. 250 columns in line");
                         }
-                        alart = false;
+                        alert = false;
                     }
                     string[] buf = line.Split(' ');
                     for (int i = 0; i < buf.Length; i++)
@@ -870,7 +868,7 @@ namespace cgview
             Model = "";
             Number = 1;
             // The 30 parameter slots match MAX_GEOMBODY and rows 2 to 31 of CGGeom.
-            Data = new double[30];
+            Data = new double[GeoInput.MAX_GEOMBODY];
         }
     }
     /// <summary>
