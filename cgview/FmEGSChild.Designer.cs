@@ -375,7 +375,7 @@ namespace cgview
             this.dgvGeom.RowHeadersDefaultCellStyle = dataGridViewCellStyle12;
             this.dgvGeom.RowTemplate.Height = 21;
             this.dgvGeom.ShowEditingIcon = false;
-            this.dgvGeom.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGRidView_Changed);
+            this.dgvGeom.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_Changed);
             this.dgvGeom.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.DefaultComponent_Changed);
             this.dgvGeom.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.DefaultComponent_Changed);
             // 
@@ -415,7 +415,7 @@ namespace cgview
             this.dgvZone.RowTemplate.Height = 21;
             this.dgvZone.ShowEditingIcon = false;
             this.dgvZone.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvZone_CellContentClick);
-            this.dgvZone.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGRidView_Changed);
+            this.dgvZone.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_Changed);
             this.dgvZone.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.DefaultComponent_Changed);
             this.dgvZone.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.DefaultComponent_Changed);
             // 

@@ -81,7 +81,7 @@ namespace cgview
                 }
                 // There are thirty parameter columns after the number and symbol. ARB, the largest
                 // body, uses all of P(1)-P(30), which are grid columns 2-31.
-                for (int cnt = 1; cnt <= 30; cnt++)
+                for (int cnt = 1; cnt <= GeoInput.MAX_GEOMBODY; cnt++)
                 {
                     this.dgvGeom.Columns.Add(UDataGridView.SetTextBoxColumn(String.Format("P({0})", cnt), 80, false, DataGridViewContentAlignment.MiddleRight));
                 }
@@ -444,7 +444,7 @@ namespace cgview
                                      Double.Parse(this.dgvGeom.Cells(6, cnt)),
                                      Double.Parse(this.dgvGeom.Cells(7, cnt)),
                                      Double.Parse(this.dgvGeom.Cells(8, cnt)),
-                                     (Double)Int32.Parse(this.dgvGeom.Cells(9, cnt))));
+                                     Int32.Parse(this.dgvGeom.Cells(9, cnt))));
                     }
                     else if (Symbol == "BOX")
                     {
@@ -947,7 +947,7 @@ namespace cgview
         /// </summary>
         /// <param name="sender">送信側オブジェクト</param>
         /// <param name="e">イベント引数</param>
-        private void DataGRidView_Changed(object sender, DataGridViewCellEventArgs e)
+        private void DataGridView_Changed(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -985,8 +985,7 @@ namespace cgview
                     // The folder is remembered before reading, so the next dialog opens there even
                     // if the read fails.
                     this.rootForm.geopath = Path.GetDirectoryName(fName);
-                    string strExt = Path.GetExtension(fName);
-                    string Ext = strExt.TrimStart('.').ToUpper();
+                    string Ext = Path.GetExtension(fName).TrimStart('.').ToUpper();
                     GeoInput gi = new GeoInput(this.rootForm.iniCGView.MAX_BODY_IN_ZONE);
                     // ".csv" in any letter case is read as CSV, and every other extension goes to
                     // the fixed-width reader.
@@ -1099,8 +1098,7 @@ namespace cgview
                     if (fName.Trim() != "")
                     {
                         sw = new StreamWriter(fName);
-                        string strExt = Path.GetExtension(fName);
-                        string Ext = strExt.TrimStart('.').ToUpper();
+                        string Ext = Path.GetExtension(fName).TrimStart('.').ToUpper();
                         Boolean csvDel = false;
                         // The layout follows the chosen extension: ".csv" in any letter case gives
                         // comma-separated values, and anything else gives fixed-width columns.
@@ -1130,12 +1128,11 @@ namespace cgview
                                     if (col == 1)
                                     {
                                         // 2カラム目の立体タイプを形状番号の前にして書き出す
-                                        String slinew = sLine;
                                         if (csvDel)
                                         {
                                             // In CSV the row becomes "RPP,1,p1,p2,..." and is
                                             // never wrapped.
-                                            sLine = str + "," + slinew;
+                                            sLine = str + "," + sLine;
                                         }
                                         else
                                         {
@@ -1143,7 +1140,7 @@ namespace cgview
                                             // five characters, so "RPP" and "1" give "  RPP    1".
                                             // The number was put in sLine on the column 0 pass. A
                                             // blank number leaves five spaces.
-                                            sLine = str.PadLeft(5) + slinew.PadLeft(5);
+                                            sLine = str.PadLeft(5) + sLine.PadLeft(5);
                                         }
                                     }
                                     else if (col == 0)
@@ -1637,8 +1634,7 @@ namespace cgview
                                 if (col == 1)
                                 {
                                     // 2カラム目の立体タイプを形状番号の前にして書き出す
-                                    String slinew = sLine;
-                                    sLine = str.PadLeft(5) + slinew.PadLeft(5);
+                                    sLine = str.PadLeft(5) + sLine.PadLeft(5);
                                 }
                                 else if (col == 0)
                                 {
