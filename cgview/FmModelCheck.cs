@@ -225,7 +225,7 @@ namespace cgview
                         double zdr = (Math.Cos(double.Parse(this.txtThetae.Text) * Math.PI / 180.0) - Math.Cos(double.Parse(this.txtTheta.Text) * Math.PI / 180.0)) * rnd.NextDouble() + Math.Cos(double.Parse(this.txtTheta.Text) * Math.PI / 180.0);
                         // This is the sine of the polar angle and is never negative. The cosines
                         // are bounded by ±1, so the root never sees a negative number.
-                        double i = Math.Sqrt(1.0 - zdr * zdr);
+                        double sinTheta = Math.Sqrt(1.0 - zdr * zdr);
                         double faim = 0.0;
                         // An end angle below the start angle means the range wraps past 360. For
                         // example, 350 to 10 gives a span of 20, so faim runs from 350 to 370, and
@@ -240,7 +240,7 @@ namespace cgview
                         }
                         double xdr = Math.Cos(faim * Math.PI / 180.0);
                         double ydr = Math.Sin(faim * Math.PI / 180.0);
-                        OpenTK.Vector3d dir = new OpenTK.Vector3d(i * xdr, i * ydr, zdr);
+                        OpenTK.Vector3d dir = new OpenTK.Vector3d(sinTheta * xdr, sinTheta * ydr, zdr);
                         // The vector is already unit length in exact arithmetic. Normalize removes
                         // rounding drift.
                         dir.Normalize();
