@@ -178,7 +178,7 @@ namespace cgview
             }
             catch (Exception ex)
             {
-                MessageBox.Show(System.Convert.ToString(ex), System.Convert.ToString(this.Name), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.ToString(), this.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -195,7 +195,7 @@ namespace cgview
             }
             catch (Exception ex)
             {
-                MessageBox.Show(System.Convert.ToString(ex), System.Convert.ToString(this.Name), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.ToString(), this.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -344,8 +344,8 @@ namespace cgview
                     double deltaYZ = (ymax - ymin) * (zmax - zmin) / (nlpd * nlpd);
                     double deltaXZ = (xmax - xmin) * (zmax - zmin) / (nlpd * nlpd);
                     double deltaXY = (xmax - xmin) * (ymax - ymin) / (nlpd * nlpd);
-                    Vector3d aa; aa = new Vector3d();
-                    Vector3d dd; dd = new Vector3d();
+                    Vector3d aa = new Vector3d();
+                    Vector3d dd = new Vector3d();
                     Int32 nlpcnt_i = (int)nlpd;
                     for (int ilp = 0; ilp < nlpcnt_i; ilp++)
                     {
@@ -443,8 +443,7 @@ namespace cgview
                                             double ss = deltaYZ * s;
                                             for (int i = 0; i < zsname.Count; i++)
                                             {
-                                                string zsn = zsname[i];
-                                                zvdatas[zsn].AddVolume(keyNo, ss);
+                                                zvdatas[zsname[i]].AddVolume(keyNo, ss);
                                             }
                                         }
                                         else if (keyNo == 1)
@@ -452,8 +451,7 @@ namespace cgview
                                             double ss = deltaXZ * s;
                                             for (int i = 0; i < zsname.Count; i++)
                                             {
-                                                string zsn = zsname[i];
-                                                zvdatas[zsn].AddVolume(keyNo, ss);
+                                                zvdatas[zsname[i]].AddVolume(keyNo, ss);
                                             }
                                         }
                                         else
@@ -461,8 +459,7 @@ namespace cgview
                                             double ss = deltaXY * s;
                                             for (int i = 0; i < zsname.Count; i++)
                                             {
-                                                string zsn = zsname[i];
-                                                zvdatas[zsn].AddVolume(keyNo, ss);
+                                                zvdatas[zsname[i]].AddVolume(keyNo, ss);
                                             }
                                         }
                                     }
