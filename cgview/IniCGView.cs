@@ -71,7 +71,7 @@ namespace cgview
 			Assembly myasm = Assembly.GetEntryAssembly();
 			exepath = Path.GetDirectoryName(myasm.Location);
 			aParticleView = new ParticleView[7];
-			MAX_BODY_IN_ZONE = 100;
+			MAX_BODY_IN_ZONE = GeoInput.MAX_BODY_INI;
 			PartMAX = 1000;
 
 			ForeColor = Color.FromName("White");
@@ -152,12 +152,9 @@ namespace cgview
 				if (System.IO.File.Exists(exepath + "\\cgview_path.ini"))
 				{
 					iniFile iniF1 = new iniFile(exepath + "\\cgview_path.ini");
-					string path1 = cGVIEW_TOP.geopath;
-					string path2 = cGVIEW_TOP.picpath;
-					string path3 = cGVIEW_TOP.mappath;
-					cGVIEW_TOP.geopath = iniF1.ReadString("Dir", "GeoPath", path1);
-					cGVIEW_TOP.picpath = iniF1.ReadString("Dir", "PicPath", path2);
-					cGVIEW_TOP.mappath = iniF1.ReadString("Dir", "MapPath", path3);
+					cGVIEW_TOP.geopath = iniF1.ReadString("Dir", "GeoPath", cGVIEW_TOP.geopath);
+					cGVIEW_TOP.picpath = iniF1.ReadString("Dir", "PicPath", cGVIEW_TOP.picpath);
+					cGVIEW_TOP.mappath = iniF1.ReadString("Dir", "MapPath", cGVIEW_TOP.mappath);
 				}
 
 				// On first run an empty cgview.ini is created and filled by WriteIni from the
@@ -172,7 +169,7 @@ namespace cgview
 
 				iniFile iniF = new iniFile(exepath + "\\cgview.ini");
 
-				MAX_BODY_IN_ZONE = iniF.ReadInteger("ZoneData", "Max_Body", 100);
+				MAX_BODY_IN_ZONE = iniF.ReadInteger("ZoneData", "Max_Body", GeoInput.MAX_BODY_INI);
 				PartMAX = iniF.ReadInteger("Particle", "ReadMax", 1000);
 				// The defaults are only needed for slots 4 to 6, so the other entries keep the
 				// default Color value.
@@ -191,8 +188,8 @@ namespace cgview
 					// them with, by name or by their values.
 					aParticleView[j].Color = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromString(iniF.ReadString("ParticleView" + Convert.ToString(j), "Color", C_PARTICLE_COLOR[j].Name));
 					aParticleView[j].EnergyRange = iniF.ReadBool("ParticleView" + Convert.ToString(j), "EgyRange", false);
-					aParticleView[j].EnergyStart = (float)iniF.ReadFloat("ParticleView" + Convert.ToString(j), "EgyRangeS", 0.0F);
-					aParticleView[j].EnergyEnd = (float)iniF.ReadFloat("ParticleView" + Convert.ToString(j), "EgyRangeE", 1E+15F);
+					aParticleView[j].EnergyStart = iniF.ReadFloat("ParticleView" + Convert.ToString(j), "EgyRangeS", 0.0F);
+					aParticleView[j].EnergyEnd = iniF.ReadFloat("ParticleView" + Convert.ToString(j), "EgyRangeE", 1E+15F);
 				}
 
 				BackColor = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromString(iniF.ReadString("GroundColor", "Back", "Black"));
@@ -253,8 +250,8 @@ namespace cgview
 						break;
 				}
 
-				RevRate = (float)iniF.ReadFloat("Revise", "Rate", 0.000001F);
-				RevValue = (float)iniF.ReadFloat("Revise", "Value", 0.005F);
+				RevRate = iniF.ReadFloat("Revise", "Rate", 0.000001F);
+				RevValue = iniF.ReadFloat("Revise", "Value", 0.005F);
 				GeoWidth = iniF.ReadInteger("GeoView", "Width", 1);
 				LatchFlg = iniF.ReadBool("HViewData", "LatchFlg", true);
 				BrowserName = iniF.ReadString("Browser", "Name", "/usr/bin/mozilla");
@@ -395,12 +392,8 @@ namespace cgview
 					iniF.WriteFloat("ParticleView" + Convert.ToString(j), "EgyRangeE", aParticleView[j].EnergyEnd);
 				}
 
-				TypeConverter cf3 = TypeDescriptor.GetConverter(BackColor);
-				string cB = cf3.ConvertToString(BackColor);
-				TypeConverter cf4 = TypeDescriptor.GetConverter(ForeColor);
-				string cF = cf4.ConvertToString(ForeColor);
-				iniF.WriteString("GroundColor", "Back", cB);
-				iniF.WriteString("GroundColor", "Fore", cF);
+				iniF.WriteString("GroundColor", "Back", TypeDescriptor.GetConverter(BackColor).ConvertToString(BackColor));
+				iniF.WriteString("GroundColor", "Fore", TypeDescriptor.GetConverter(ForeColor).ConvertToString(ForeColor));
 				// The numbers written here are the same codes that ReadIni switches on. Changing
 				// one side requires changing the other.
 				if (cGVIEW_TOP.oFFToolStripMenuItem.Checked == true)
