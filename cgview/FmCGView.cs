@@ -98,8 +98,8 @@ namespace cgview {
                                     }
                                     else if( (lo == 0 && up >= ep.GetMaxLife() ) || up == 0) {
                                         for(int i = 1; i < pis.Count; i++) {
-                                            ParticleInfo pi0 = (ParticleInfo)pis[i - 1];
-                                            ParticleInfo pi1 = (ParticleInfo)pis[i];
+                                            ParticleInfo pi0 = pis[i - 1];
+                                            ParticleInfo pi1 = pis[i];
                                             Vector3d ps = pi0.p;
                                             Vector3d pe = pi1.p;
                                             plotsToLine(pi0, pi1, ps, pe);
@@ -191,8 +191,8 @@ namespace cgview {
                                             }
                                             else {
                                                 for(int i = 1; i < pisRange.Count; i++) {
-                                                    ParticleInfo pi0 = (ParticleInfo)pisRange[i - 1];
-                                                    ParticleInfo pi1 = (ParticleInfo)pisRange[i];
+                                                    ParticleInfo pi0 = pisRange[i - 1];
+                                                    ParticleInfo pi1 = pisRange[i];
                                                     Vector3d ps = pi0.p;
                                                     Vector3d pe = pi1.p;
                                                     plotsToLine(pi0, pi1, ps, pe);
