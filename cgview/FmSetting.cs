@@ -80,7 +80,7 @@ namespace cgview
         private System.Windows.Forms.CheckBox cbHistoryScope;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.GroupBox groupBox10;
-        private System.Windows.Forms.Button btPositroColor;
+        private System.Windows.Forms.Button btPositronColor;
         private System.Windows.Forms.TextBox txtPositronColor;
         private System.Windows.Forms.Label lbPositronColor;
         private System.Windows.Forms.ComboBox chbPositronLineType;
@@ -115,7 +115,7 @@ namespace cgview
         private System.Windows.Forms.TextBox txtPhotonEnergyStart;
         private System.Windows.Forms.TextBox txtPhotonLineSize;
         private System.Windows.Forms.CheckBox cbPhotonEnergyDo;
-        private System.Windows.Forms.CheckedListBox clbPerticleTypeShow;
+        private System.Windows.Forms.CheckedListBox clbParticleTypeShow;
         private System.Windows.Forms.GroupBox groupBox7;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.Label label20;
@@ -343,7 +343,7 @@ namespace cgview
             //Particle
 
             //Photon
-            this.clbPerticleTypeShow.SetItemChecked(0, vs.Photon.Visible);
+            this.clbParticleTypeShow.SetItemChecked(0, vs.Photon.Visible);
 
             //Photon Line Size
             this.txtPhotonLineSize.Text = vs.Photon.Width.ToString();
@@ -365,7 +365,7 @@ namespace cgview
             this.txtPhotonEnergyLast.Text = vs.Photon.UpEnergy.ToString();
 
             //Electron
-            this.clbPerticleTypeShow.SetItemChecked(1, vs.Electron.Visible);
+            this.clbParticleTypeShow.SetItemChecked(1, vs.Electron.Visible);
 
             //Electron Line Size
             this.txtElectronLineSize.Text = vs.Electron.Width.ToString();
@@ -387,7 +387,7 @@ namespace cgview
             this.txtElectronEnergyLast.Text = vs.Electron.UpEnergy.ToString();
 
             //Positron
-            this.clbPerticleTypeShow.SetItemChecked(2, vs.Positron.Visible);
+            this.clbParticleTypeShow.SetItemChecked(2, vs.Positron.Visible);
 
             //Positron Line Size
             this.txtPositronLineSize.Text = vs.Positron.Width.ToString();
@@ -569,7 +569,7 @@ namespace cgview
                 //粒子
 
                 //Photon
-                vs.Photon.Visible = this.clbPerticleTypeShow.GetItemChecked(0);
+                vs.Photon.Visible = this.clbParticleTypeShow.GetItemChecked(0);
 
                 //Photon Line Size
                 vs.Photon.Width = int.Parse(Check.ConvInt(
@@ -596,7 +596,7 @@ namespace cgview
                 //粒子
 
                 //Electron
-                vs.Electron.Visible = this.clbPerticleTypeShow.GetItemChecked(1);
+                vs.Electron.Visible = this.clbParticleTypeShow.GetItemChecked(1);
 
                 //Electron Line Size
                 vs.Electron.Width = int.Parse(Check.ConvInt(
@@ -622,7 +622,7 @@ namespace cgview
                 //粒子
 
                 //Positron
-                vs.Positron.Visible = this.clbPerticleTypeShow.GetItemChecked(2);
+                vs.Positron.Visible = this.clbParticleTypeShow.GetItemChecked(2);
 
                 //Positron Line Size
                 vs.Positron.Width = int.Parse(Check.ConvInt(
@@ -796,7 +796,7 @@ namespace cgview
                 //粒子
 
                 //Photon
-                iniCg.aParticleView[4].OnOff = this.clbPerticleTypeShow.GetItemChecked(0);
+                iniCg.aParticleView[4].OnOff = this.clbParticleTypeShow.GetItemChecked(0);
 
                 //Photon Line Size
                 iniCg.aParticleView[4].LineWidth = int.Parse(Check.ConvInt(
@@ -822,7 +822,7 @@ namespace cgview
                 //粒子
 
                 //Electron
-                iniCg.aParticleView[5].OnOff = this.clbPerticleTypeShow.GetItemChecked(1);
+                iniCg.aParticleView[5].OnOff = this.clbParticleTypeShow.GetItemChecked(1);
 
                 //Electron Line Size
                 iniCg.aParticleView[5].LineWidth = int.Parse(Check.ConvInt(
@@ -848,7 +848,7 @@ namespace cgview
                 //粒子
 
                 //Positron
-                iniCg.aParticleView[6].OnOff = this.clbPerticleTypeShow.GetItemChecked(2);
+                iniCg.aParticleView[6].OnOff = this.clbParticleTypeShow.GetItemChecked(2);
 
                 //Positron Line Size
                 iniCg.aParticleView[6].LineWidth = int.Parse(Check.ConvInt(
@@ -996,7 +996,7 @@ namespace cgview
                 //粒子
 
                 //Photon
-                iniCg.aParticleView[4].OnOff = this.clbPerticleTypeShow.GetItemChecked(0);
+                iniCg.aParticleView[4].OnOff = this.clbParticleTypeShow.GetItemChecked(0);
 
                 //Photon Line Size
                 iniCg.aParticleView[4].LineWidth = int.Parse(Check.ConvInt(
@@ -1022,7 +1022,7 @@ namespace cgview
                 //粒子
 
                 //Electron
-                iniCg.aParticleView[5].OnOff = this.clbPerticleTypeShow.GetItemChecked(1);
+                iniCg.aParticleView[5].OnOff = this.clbParticleTypeShow.GetItemChecked(1);
 
                 //Electron Line Size
                 iniCg.aParticleView[5].LineWidth = int.Parse(Check.ConvInt(
@@ -1048,7 +1048,7 @@ namespace cgview
                 //粒子
 
                 //Positron
-                iniCg.aParticleView[6].OnOff = this.clbPerticleTypeShow.GetItemChecked(2);
+                iniCg.aParticleView[6].OnOff = this.clbParticleTypeShow.GetItemChecked(2);
 
                 //Positron Line Size
                 iniCg.aParticleView[6].LineWidth = int.Parse(Check.ConvInt(
@@ -1173,13 +1173,13 @@ namespace cgview
             }
         }
 
-        private void clbPerticleTypeShow_MouseDown(object sender, MouseEventArgs e)
+        private void clbParticleTypeShow_MouseDown(object sender, MouseEventArgs e)
         {
             try
             {
                 if (e.Button == MouseButtons.Right)
                 {
-                    this.clbPerticleTypeShow.SelectedIndex = this.clbPerticleTypeShow.IndexFromPoint(e.X, e.Y);
+                    this.clbParticleTypeShow.SelectedIndex = this.clbParticleTypeShow.IndexFromPoint(e.X, e.Y);
                 }
             }
             catch (System.Exception ex)
@@ -1395,7 +1395,7 @@ namespace cgview
 
         }
 
-        private void btPhotonnColor_Click(object sender, EventArgs e)
+        private void btPhotonColor_Click(object sender, EventArgs e)
         {
             ColorDialog dlg = new ColorDialog();
             dlg.Color = this.lbPhotonColor.ForeColor;
@@ -1450,7 +1450,7 @@ namespace cgview
         }
 
         /// <summary>
-        /// Together with cbHisoryFromLast_CheckedChanged, this keeps the two history modes mutually
+        /// Together with cbHistoryFromLast_CheckedChanged, this keeps the two history modes mutually
         /// exclusive. Unchecking one never checks the other, so both may be off. Clearing the other
         /// box raises its own CheckedChanged, which does nothing because that box is now unchecked.
         /// </summary>
@@ -1462,7 +1462,7 @@ namespace cgview
             }
         }
 
-        private void cbHisoryFromLast_CheckedChanged(object sender, EventArgs e)
+        private void cbHistoryFromLast_CheckedChanged(object sender, EventArgs e)
         {
             if (cbHistoryFromLast.Checked)
             {
@@ -1570,7 +1570,7 @@ namespace cgview
             this.rbGeometryShow = new System.Windows.Forms.RadioButton();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
-            this.btPositroColor = new System.Windows.Forms.Button();
+            this.btPositronColor = new System.Windows.Forms.Button();
             this.txtPositronColor = new System.Windows.Forms.TextBox();
             this.lbPositronColor = new System.Windows.Forms.Label();
             this.chbPositronLineType = new System.Windows.Forms.ComboBox();
@@ -1605,7 +1605,7 @@ namespace cgview
             this.txtPhotonEnergyStart = new System.Windows.Forms.TextBox();
             this.txtPhotonLineSize = new System.Windows.Forms.TextBox();
             this.cbPhotonEnergyDo = new System.Windows.Forms.CheckBox();
-            this.clbPerticleTypeShow = new System.Windows.Forms.CheckedListBox();
+            this.clbParticleTypeShow = new System.Windows.Forms.CheckedListBox();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.label21 = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
@@ -1903,7 +1903,7 @@ namespace cgview
             this.tabPage2.Controls.Add(this.groupBox10);
             this.tabPage2.Controls.Add(this.groupBox9);
             this.tabPage2.Controls.Add(this.groupBox8);
-            this.tabPage2.Controls.Add(this.clbPerticleTypeShow);
+            this.tabPage2.Controls.Add(this.clbParticleTypeShow);
             this.tabPage2.Controls.Add(this.groupBox7);
             this.tabPage2.Controls.Add(this.groupBox6);
             resources.ApplyResources(this.tabPage2, "tabPage2");
@@ -1911,7 +1911,7 @@ namespace cgview
             // 
             // groupBox10
             // 
-            this.groupBox10.Controls.Add(this.btPositroColor);
+            this.groupBox10.Controls.Add(this.btPositronColor);
             this.groupBox10.Controls.Add(this.txtPositronColor);
             this.groupBox10.Controls.Add(this.lbPositronColor);
             this.groupBox10.Controls.Add(this.chbPositronLineType);
@@ -1926,12 +1926,12 @@ namespace cgview
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.TabStop = false;
             // 
-            // btPositroColor
+            // btPositronColor
             // 
-            resources.ApplyResources(this.btPositroColor, "btPositroColor");
-            this.btPositroColor.Name = "btPositroColor";
-            this.btPositroColor.UseVisualStyleBackColor = true;
-            this.btPositroColor.Click += new System.EventHandler(this.btPositronColor_Click);
+            resources.ApplyResources(this.btPositronColor, "btPositronColor");
+            this.btPositronColor.Name = "btPositronColor";
+            this.btPositronColor.UseVisualStyleBackColor = true;
+            this.btPositronColor.Click += new System.EventHandler(this.btPositronColor_Click);
             // 
             // txtPositronColor
             // 
@@ -2099,7 +2099,7 @@ namespace cgview
             resources.ApplyResources(this.btPhotonColor, "btPhotonColor");
             this.btPhotonColor.Name = "btPhotonColor";
             this.btPhotonColor.UseVisualStyleBackColor = true;
-            this.btPhotonColor.Click += new System.EventHandler(this.btPhotonnColor_Click);
+            this.btPhotonColor.Click += new System.EventHandler(this.btPhotonColor_Click);
             // 
             // txtPhotonColor
             // 
@@ -2161,16 +2161,16 @@ namespace cgview
             this.cbPhotonEnergyDo.Name = "cbPhotonEnergyDo";
             this.cbPhotonEnergyDo.UseVisualStyleBackColor = true;
             // 
-            // clbPerticleTypeShow
+            // clbParticleTypeShow
             // 
-            resources.ApplyResources(this.clbPerticleTypeShow, "clbPerticleTypeShow");
-            this.clbPerticleTypeShow.FormattingEnabled = true;
-            this.clbPerticleTypeShow.Items.AddRange(new object[] {
-            resources.GetString("clbPerticleTypeShow.Items"),
-            resources.GetString("clbPerticleTypeShow.Items1"),
-            resources.GetString("clbPerticleTypeShow.Items2")});
-            this.clbPerticleTypeShow.Name = "clbPerticleTypeShow";
-            this.clbPerticleTypeShow.MouseDown += new System.Windows.Forms.MouseEventHandler(this.clbPerticleTypeShow_MouseDown);
+            resources.ApplyResources(this.clbParticleTypeShow, "clbParticleTypeShow");
+            this.clbParticleTypeShow.FormattingEnabled = true;
+            this.clbParticleTypeShow.Items.AddRange(new object[] {
+            resources.GetString("clbParticleTypeShow.Items"),
+            resources.GetString("clbParticleTypeShow.Items1"),
+            resources.GetString("clbParticleTypeShow.Items2")});
+            this.clbParticleTypeShow.Name = "clbParticleTypeShow";
+            this.clbParticleTypeShow.MouseDown += new System.Windows.Forms.MouseEventHandler(this.clbParticleTypeShow_MouseDown);
             // 
             // groupBox7
             // 
@@ -2255,7 +2255,7 @@ namespace cgview
             this.cbHistoryFromLast.CheckState = System.Windows.Forms.CheckState.Checked;
             this.cbHistoryFromLast.Name = "cbHistoryFromLast";
             this.cbHistoryFromLast.UseVisualStyleBackColor = true;
-            this.cbHistoryFromLast.CheckedChanged += new System.EventHandler(this.cbHisoryFromLast_CheckedChanged);
+            this.cbHistoryFromLast.CheckedChanged += new System.EventHandler(this.cbHistoryFromLast_CheckedChanged);
             // 
             // cbHistoryScope
             // 
