@@ -1108,8 +1108,7 @@ namespace cgview
                 int R = int.Parse(list.Substring(15, 3));
                 int G = int.Parse(list.Substring(21, 3));
                 int B = int.Parse(list.Substring(27, 3));
-                Color cl = Color.FromArgb(A, R, G, B);
-                return cl;
+                return Color.FromArgb(A, R, G, B);
             }
             catch
             {
@@ -1371,8 +1370,7 @@ namespace cgview
             dlg.Color = this.lbForeColor.ForeColor;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Color kl = dlg.Color;
-                this.txtForeColor.Text = kl.Name;
+                this.txtForeColor.Text = dlg.Color.Name;
                 this.lbForeColor.ForeColor = dlg.Color;
 
                 this.foreColor = dlg.Color;
@@ -1386,8 +1384,7 @@ namespace cgview
             dlg.Color = this.lbBackColor.ForeColor;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Color kl = dlg.Color;
-                this.txtBackColor.Text = kl.Name;
+                this.txtBackColor.Text = dlg.Color.Name;
                 this.lbBackColor.ForeColor = dlg.Color;
 
                 this.backColor = dlg.Color;
@@ -1401,8 +1398,7 @@ namespace cgview
             dlg.Color = this.lbPhotonColor.ForeColor;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Color kl = dlg.Color;
-                this.txtPhotonColor.Text = kl.Name;
+                this.txtPhotonColor.Text = dlg.Color.Name;
                 this.lbPhotonColor.ForeColor = dlg.Color;
 
                 this.photonColor = dlg.Color;
@@ -1415,8 +1411,7 @@ namespace cgview
             dlg.Color = this.lbElectronColor.ForeColor;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Color kl = dlg.Color;
-                this.txtElectronColor.Text = kl.Name;
+                this.txtElectronColor.Text = dlg.Color.Name;
                 this.lbElectronColor.ForeColor = dlg.Color;
 
                 this.electronColor = dlg.Color;
@@ -1429,8 +1424,7 @@ namespace cgview
             dlg.Color = this.lbElectronColor.ForeColor;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Color kl = dlg.Color;
-                this.txtElectronColor.Text = kl.Name;
+                this.txtElectronColor.Text = dlg.Color.Name;
                 this.lbElectronColor.ForeColor = dlg.Color;
             }
         }
@@ -1441,8 +1435,7 @@ namespace cgview
             dlg.Color = this.lbPositronColor.ForeColor;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Color kl = dlg.Color;
-                this.txtPositronColor.Text = kl.Name;
+                this.txtPositronColor.Text = dlg.Color.Name;
                 this.lbPositronColor.ForeColor = dlg.Color;
 
                 this.positronColor = dlg.Color;
