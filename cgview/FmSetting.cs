@@ -886,10 +886,10 @@ namespace cgview
             }
         }
         /// <summary>
-        /// Despite its name, this copies the form's values into iniCg exactly as SetToIni does and
-        /// reads nothing from iniCg.
+        /// Copies the form's values into iniCg exactly as SetToIni does and reads nothing from
+        /// iniCg.
         /// </summary>
-        public IniCGView GetFromIni(IniCGView iniCg)
+        public IniCGView CopyToIni(IniCGView iniCg)
         {
             try
             {
