@@ -221,7 +221,7 @@ namespace cgview
             }
         }
         #endregion
-        #region コントロぉるイベント ハンドラ
+        #region コントロールイベント ハンドラ
         /// <summary>
         /// All panels share the same location, so they are all hidden first and then only the one
         /// for the selected node is shown. A node name not listed below leaves every panel hidden.
