@@ -215,7 +215,7 @@ namespace cgview
 
                     iniCGView.AxDivSize = Value1 * 0.04;
                     iniCGView.AxDivSpace = Value1 * 0.05;
-                    iniCGView.AxAllowSize = Value1 * 0.04;
+                    iniCGView.AxArrowSize = Value1 * 0.04;
                     iniCGView.AxStrSize = Value1*0.04;
                     iniCGView.AxStrSpace = 5;
                     iniCGView.AxUnits = "cm";
@@ -223,7 +223,7 @@ namespace cgview
                     vs.MemoryLength = iniCGView.AxDivSize; 
                     vs.MemoryUnit = iniCGView.AxUnits;
                     vs.MemoryStep = iniCGView.AxDivSpace; 
-                    vs.ArrowSize = iniCGView.AxAllowSize; 
+                    vs.ArrowSize = iniCGView.AxArrowSize; 
                     vs.AixsTextSize = iniCGView.AxStrSize;
                     vs.AixsTextStep = iniCGView.AxStrSpace;
 
@@ -613,7 +613,7 @@ namespace cgview
 
                     iniCGView.AxDivSize = Value1 * 0.04;
                     iniCGView.AxDivSpace = Value1 * 0.05;
-                    iniCGView.AxAllowSize = Value1 * 0.04;
+                    iniCGView.AxArrowSize = Value1 * 0.04;
                     iniCGView.AxStrSize = Value1 * 0.04;
                     iniCGView.AxStrSpace = 5;
                     iniCGView.AxUnits = "cm";
@@ -621,7 +621,7 @@ namespace cgview
                     vs.MemoryLength = iniCGView.AxDivSize;
                     vs.MemoryUnit = iniCGView.AxUnits;
                     vs.MemoryStep = iniCGView.AxDivSpace;
-                    vs.ArrowSize = iniCGView.AxAllowSize;
+                    vs.ArrowSize = iniCGView.AxArrowSize;
                     vs.AixsTextSize = iniCGView.AxStrSize;
                     vs.AixsTextStep = iniCGView.AxStrSpace;
 

@@ -1485,7 +1485,7 @@ namespace cgview
             Double ketaC = ketaF * Math.Pow(10, ketaB);
             this.rootForm.iniCGView.AxDivSize = ketaC * 0.04;
             this.rootForm.iniCGView.AxDivSpace = ketaC * 0.05;
-            this.rootForm.iniCGView.AxAllowSize = ketaC * 0.04;
+            this.rootForm.iniCGView.AxArrowSize = ketaC * 0.04;
             this.rootForm.iniCGView.AxStrSize = ketaC * 0.04;
             // The text spacing is a fixed 5 and the unit is always cm, whatever the model size.
             this.rootForm.iniCGView.AxStrSpace = 5;
@@ -1493,7 +1493,7 @@ namespace cgview
             this.rootForm.vs.MemoryLength = this.rootForm.iniCGView.AxDivSize;
             this.rootForm.vs.MemoryUnit = this.rootForm.iniCGView.AxUnits;
             this.rootForm.vs.MemoryStep = this.rootForm.iniCGView.AxDivSpace;
-            this.rootForm.vs.ArrowSize = this.rootForm.iniCGView.AxAllowSize;
+            this.rootForm.vs.ArrowSize = this.rootForm.iniCGView.AxArrowSize;
             this.rootForm.vs.AixsTextSize = this.rootForm.iniCGView.AxStrSize;
             this.rootForm.vs.AixsTextStep = this.rootForm.iniCGView.AxStrSpace;
             this.rootForm.vs.CutAreaDo = this.rootForm.iniCGView.CutOnOff;

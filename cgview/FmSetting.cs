@@ -751,7 +751,7 @@ namespace cgview
                 // The unit is stored as typed; the text need not be one of the combo box's items.
                 iniCg.AxUnits = this.cmbMemoryUnit.Text;
                 iniCg.AxDivSpace = double.Parse(Check.ConvDouble(this.label11.Text, this.txtMemoryStep.Text));
-                iniCg.AxAllowSize = double.Parse(Check.ConvDouble(this.label10.Text, this.txtArrowSize.Text));
+                iniCg.AxArrowSize = double.Parse(Check.ConvDouble(this.label10.Text, this.txtArrowSize.Text));
                 iniCg.AxStrSize = double.Parse(Check.ConvDouble(this.label9.Text, this.txtFontSize.Text));
                 iniCg.AxStrSpace = int.Parse(Check.ConvInt(this.label8.Text, this.txtFontStep.Text));
                 iniCg.CutOnOff = this.chCutBoxDo.Checked;
@@ -960,7 +960,7 @@ namespace cgview
                 iniCg.AxDivSize = double.Parse(Check.ConvDouble(this.label13.Text, this.txtMemorySize.Text));
                 iniCg.AxUnits = this.cmbMemoryUnit.Text;
                 iniCg.AxDivSpace = double.Parse(Check.ConvDouble(this.label11.Text, this.txtMemoryStep.Text));
-                iniCg.AxAllowSize = double.Parse(Check.ConvDouble(this.label10.Text, this.txtArrowSize.Text));
+                iniCg.AxArrowSize = double.Parse(Check.ConvDouble(this.label10.Text, this.txtArrowSize.Text));
                 iniCg.AxStrSize = double.Parse(Check.ConvDouble(this.label9.Text, this.txtFontSize.Text));
                 iniCg.AxStrSpace = int.Parse(Check.ConvInt(this.label8.Text, this.txtFontStep.Text));
                 iniCg.CutOnOff = this.chCutBoxDo.Checked;

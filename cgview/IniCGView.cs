@@ -40,7 +40,7 @@ namespace cgview
 		public double AxDivSize;
 		public string AxUnits;
 		public double AxDivSpace;
-		public double AxAllowSize;
+		public double AxArrowSize;
 		public double AxStrSize;
 		public int AxStrSpace;
 		public bool HistoryRange;
@@ -94,7 +94,7 @@ namespace cgview
 			AxDivSize = 0.25;
 			AxUnits = "cm";
 			AxDivSpace = 1;
-			AxAllowSize = 1;
+			AxArrowSize = 1;
 			AxStrSize = 1;
 			AxStrSpace = 5;
 			HistoryRange = false;
@@ -286,7 +286,7 @@ namespace cgview
 				AxDivSize = iniF.ReadDouble("AxisData", "Size", 0.25);
 				AxUnits = iniF.ReadString("AxisData", "Unit", "cm");
 				AxDivSpace = iniF.ReadDouble("AxisData", "Step", 1.0);
-				AxAllowSize = iniF.ReadDouble("AxisArrow", "Size", 1.0);
+				AxArrowSize = iniF.ReadDouble("AxisArrow", "Size", 1.0);
 				AxStrSize = iniF.ReadDouble("AxisString", "Size", 1.0);
 				AxStrSpace = iniF.ReadInteger("AxisString", "Space", 5);
 				HistoryRange = iniF.ReadBool("HistoryData", "Range", false);
@@ -472,7 +472,7 @@ namespace cgview
 				iniF.WriteDouble("AxisData", "Size", AxDivSize);
 				iniF.WriteString("AxisData", "Unit", AxUnits);
 				iniF.WriteDouble("AxisData", "Step", AxDivSpace);
-				iniF.WriteDouble("AxisArrow", "Size", AxAllowSize);
+				iniF.WriteDouble("AxisArrow", "Size", AxArrowSize);
 				iniF.WriteDouble("AxisString", "Size", AxStrSize);
 				iniF.WriteInteger("AxisString", "Space", AxStrSpace);
 				iniF.WriteBool("HistoryData", "Range", HistoryRange);
@@ -639,7 +639,7 @@ namespace cgview
 				vs.MemoryLength = AxDivSize;
 				vs.MemoryUnit = AxUnits;
 				vs.MemoryStep = AxDivSpace;
-				vs.ArrowSize = AxAllowSize;
+				vs.ArrowSize = AxArrowSize;
 				vs.AixsTextSize = AxStrSize;
 				vs.AixsTextStep = AxStrSpace;
 				vs.CutAreaDo = CutOnOff;

@@ -37,7 +37,7 @@ namespace cgview
             divsize = iniCGView.AxDivSize;//スケール大きさ
             divspace = iniCGView.AxDivSpace;//スケール間隔
             strspace = iniCGView.AxStrSpace;//数倍ごとに書く
-            aLength = iniCGView.AxAllowSize;//矢印の全長
+            aLength = iniCGView.AxArrowSize;//矢印の全長
             strsize = iniCGView.AxStrSize;
             units = iniCGView.AxUnits;
 	
