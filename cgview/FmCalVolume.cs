@@ -402,7 +402,7 @@ namespace cgview
                                 // segment.
                                 List<Vector3d> fp = zns.Geoms.Intersection(aa, dd);
                                 fp.Add(aa);
-                                fp = CGGlobals.ToListWithNoDuplivate(fp);
+                                fp = CGGlobals.ToListWithNoDuplicate(fp);
                                 // 交点から開始点へのベクトルの長さでソートする
                                 List<Vector3d> vfp = new List<Vector3d>();
                                 // Points are turned into offsets from the ray start so that the

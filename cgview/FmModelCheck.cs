@@ -248,7 +248,7 @@ namespace cgview
                         // sp is added so the first segment runs from the start point to the first
                         // surface crossing.
                         lp.Add(sp);
-                        lp = CGGlobals.ToListWithNoDuplivate(lp);
+                        lp = CGGlobals.ToListWithNoDuplicate(lp);
                         // Offsets from sp are sorted instead of the absolute points, so the order
                         // depends on each point's position relative to sp. The points are rebuilt
                         // by adding sp back afterwards.

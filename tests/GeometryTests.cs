@@ -122,7 +122,7 @@ namespace cgview.Tests
             List<Vector3d> fp = gs.Intersection(aa, V(1, 0, 0));
             Assert.Equal(3, fp.Count);
             fp.Add(aa);
-            fp = CGGlobals.ToListWithNoDuplivate(fp);
+            fp = CGGlobals.ToListWithNoDuplicate(fp);
             List<Vector3d> vfp = fp.Select(p => p - aa).ToList();
             vfp.Sort(new Vector3dLengthComparer());
             double[] x = { 0, 0.3, 1.3 };

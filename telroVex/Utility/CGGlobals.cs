@@ -10,7 +10,7 @@ namespace telroVex.Utility
         /// The points in their order with repeats left out: a point within rounding (1e-9 of
         /// its size, or of 1 below that) of an earlier one is dropped.
         /// </summary>
-        public static List<Vector3d> ToListWithNoDuplivate(List<Vector3d> points)
+        public static List<Vector3d> ToListWithNoDuplicate(List<Vector3d> points)
         {
             List<Vector3d> list = new List<Vector3d>();
             foreach (Vector3d p in points)
