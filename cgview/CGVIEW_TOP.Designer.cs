@@ -59,7 +59,7 @@ namespace cgview
             this.線表示ZToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ツールTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.視点の保存YToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.slot11Save = new System.Windows.Forms.ToolStripMenuItem();
+            this.slot1Save = new System.Windows.Forms.ToolStripMenuItem();
             this.slot2Save = new System.Windows.Forms.ToolStripMenuItem();
             this.slot3Save = new System.Windows.Forms.ToolStripMenuItem();
             this.slot4Save = new System.Windows.Forms.ToolStripMenuItem();
@@ -346,7 +346,7 @@ namespace cgview
             // 視点の保存YToolStripMenuItem
             // 
             this.視点の保存YToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.slot11Save,
+            this.slot1Save,
             this.slot2Save,
             this.slot3Save,
             this.slot4Save,
@@ -359,11 +359,11 @@ namespace cgview
             this.視点の保存YToolStripMenuItem.Name = "視点の保存YToolStripMenuItem";
             resources.ApplyResources(this.視点の保存YToolStripMenuItem, "視点の保存YToolStripMenuItem");
             // 
-            // slot11Save
+            // slot1Save
             // 
-            this.slot11Save.Name = "slot11Save";
-            resources.ApplyResources(this.slot11Save, "slot11Save");
-            this.slot11Save.Click += new System.EventHandler(this.slot11Save_Click);
+            this.slot1Save.Name = "slot1Save";
+            resources.ApplyResources(this.slot1Save, "slot1Save");
+            this.slot1Save.Click += new System.EventHandler(this.slot1Save_Click);
             // 
             // slot2Save
             // 

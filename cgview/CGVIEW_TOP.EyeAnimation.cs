@@ -182,7 +182,7 @@ namespace cgview
                 MessageBox.Show("Non saved data");
             }
         }
-        private void slot11Save_Click(object sender, EventArgs e)
+        private void slot1Save_Click(object sender, EventArgs e)
         {
             EyeSave(1);
         }

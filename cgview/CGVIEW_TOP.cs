@@ -71,7 +71,7 @@ namespace cgview
         private System.Windows.Forms.ToolStripMenuItem 表示タイプXToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ツールTToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 視点の保存YToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem slot11Save;
+        private System.Windows.Forms.ToolStripMenuItem slot1Save;
         private System.Windows.Forms.ToolStripMenuItem slot2Save;
         private System.Windows.Forms.ToolStripMenuItem slot3Save;
         private System.Windows.Forms.ToolStripMenuItem slot4Save;
