@@ -659,9 +659,9 @@ namespace cgview
 
             // The flag keeps a single settings window; later clicks bring the existing one back
             // instead of creating another.
-            if (settinFormShow == false)
+            if (settingFormShow == false)
             {
-                settinFormShow = true;
+                settingFormShow = true;
                 this.fmSetting = new FmSetting();
                 fmSetting.rootForm = this;
                 fmSetting.setForm(vs);

@@ -145,7 +145,7 @@ namespace cgview
         {
             try
             {
-                if(settinFormShow == true) fmSetting.Close();
+                if(settingFormShow == true) fmSetting.Close();
                 openPicFileDialog.InitialDirectory = picpath;
                 openPicFileDialog.FileName = "";
                 //画像ファイル選択ダイアログの表示
@@ -558,7 +558,7 @@ namespace cgview
         {
             try
             {
-                if (settinFormShow == true) fmSetting.Close();
+                if (settingFormShow == true) fmSetting.Close();
                 if (FileName.Trim() != "")
                 {
                     ep = new EGSPict();

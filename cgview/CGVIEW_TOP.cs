@@ -32,7 +32,7 @@ namespace cgview
         private int childFormNumber;
         public IniCGView iniCGView;
         public bool geoFormShow;
-        public bool settinFormShow;
+        public bool settingFormShow;
         public FmSetting fmSetting;
         FmEGSChild childForm;
         public bool checkFormShow;
@@ -207,7 +207,7 @@ namespace cgview
                 label3.ForeColor = iniCGView.ForeColor;
                 MenuOnOff(0);
                 geoFormShow = false;
-                settinFormShow = false;
+                settingFormShow = false;
                 // Assigning through the property, not pFileName, also sets the window title;
                 // Language_Japnanes is already set at this point, so the title language is right.
                 FileName = "Opening Data";

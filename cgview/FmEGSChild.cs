@@ -1386,7 +1386,7 @@ namespace cgview
         private void bhshowgeo_Click(object sender, EventArgs e)
         {
             // An open settings form is closed before the displayed model is replaced.
-            if (this.rootForm.settinFormShow)
+            if (this.rootForm.settingFormShow)
             {
                 this.rootForm.fmSetting.Close();
             }

@@ -1472,12 +1472,12 @@ namespace cgview
 
 
         /// <summary>
-        /// The main form's settinFormShow flag is cleared whenever the dialog closes, however it is
+        /// The main form's settingFormShow flag is cleared whenever the dialog closes, however it is
         /// closed.
         /// </summary>
         private void FmSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.rootForm.settinFormShow = false;
+            this.rootForm.settingFormShow = false;
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace cgview.Tests
                     TestApp.Click(fm, "btSave_Click");
                     fm.Close();
                 }
-                Assert.False(top.settinFormShow);
+                Assert.False(top.settingFormShow);
             });
         }
 
