@@ -501,7 +501,7 @@ namespace cgview
                     // Rows go in the order photon, electron, positron, and the label, colour and
                     // dash arrays share that index.
                     string[] str = new string[3];
-                    if (Language_Japnanes)
+                    if (Language_Japanese)
                     {
                         str[0] = "光子";
                         str[1] = "電子";
@@ -595,7 +595,7 @@ namespace cgview
                     if (vs.HistoryViewType == 0)
                     {
                         string hisstr = "ヒストリ範囲: All";
-                        if (!Language_Japnanes) {hisstr = "History Range: All";}
+                        if (!Language_Japanese) {hisstr = "History Range: All";}
                         // Text is drawn 6 pixels above each row's y so the sample line lines up
                         // near the middle of the text.
                         g.DrawString(hisstr, font, b, 0, dy-6);
@@ -603,13 +603,13 @@ namespace cgview
                     else if (vs.HistoryViewType == 1)
                     {
                         string hisstr = "ヒストリ範囲: " + vs.HistoryViewData1.ToString() + " - " + vs.HistoryViewData2.ToString();
-                        if (!Language_Japnanes) { hisstr = "History Range: " + vs.HistoryViewData1.ToString() + " - " + vs.HistoryViewData2.ToString(); }
+                        if (!Language_Japanese) { hisstr = "History Range: " + vs.HistoryViewData1.ToString() + " - " + vs.HistoryViewData2.ToString(); }
                         g.DrawString(hisstr, font, b, 0, dy-6);
                     }
                     else if (vs.HistoryViewType == 2)
                     {
                         string hisstr = "ヒストリ範囲: 最終から " + vs.HistoryViewData3.ToString() + " 前まで";
-                        if (!Language_Japnanes){hisstr = "History Range: Before End History " + vs.HistoryViewData3.ToString();}
+                        if (!Language_Japanese){hisstr = "History Range: Before End History " + vs.HistoryViewData3.ToString();}
                         g.DrawString(hisstr, font, b, 0, dy - 6);
                     }
 

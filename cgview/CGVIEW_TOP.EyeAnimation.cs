@@ -139,7 +139,7 @@ namespace cgview
             {
                 // Wraps the failure with the file name in the message language and rethrows to the
                 // caller.
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     throw (new Exception(string.Format("画像ファイル({0})の書込みでエラーが発生しました\n\n{1}",
                         Path.GetFileName(fName), ex.ToString())));
@@ -685,7 +685,7 @@ namespace cgview
         {
             try
             {
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     // The help file is looked up next to the executable, with a separate file per
                     // language.

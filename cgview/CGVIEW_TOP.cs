@@ -20,7 +20,7 @@ namespace cgview
     public partial class CGVIEW_TOP
         : Form
     {
-        public bool Language_Japnanes;
+        public bool Language_Japanese;
         public string exepath;
         public string geopath;
         public string picpath;
@@ -170,11 +170,11 @@ namespace cgview
                 // "En_Switch" gives English titles even on a Japanese system.
                 if (Thread.CurrentThread.CurrentUICulture.Name.StartsWith("ja"))
                 {
-                    Language_Japnanes = true;
+                    Language_Japanese = true;
                 }
                 else
                 {
-                    Language_Japnanes = false;
+                    Language_Japanese = false;
                 }
 
                 OperatingSystem os = Environment.OSVersion;
@@ -209,7 +209,7 @@ namespace cgview
                 geoFormShow = false;
                 settingFormShow = false;
                 // Assigning through the property, not pFileName, also sets the window title;
-                // Language_Japnanes is already set at this point, so the title language is right.
+                // Language_Japanese is already set at this point, so the title language is right.
                 FileName = "Opening Data";
                 pictBox.Visible = false;
                 pictTitle.Visible = false;
@@ -233,7 +233,7 @@ namespace cgview
             set
             {
                 pFileName = value;
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     this.Text = "軌跡とジオメトリー表示ソフト - " + pFileName;
                 }
@@ -255,7 +255,7 @@ namespace cgview
         {
             if (docheck)
             {
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     this.Text = "軌跡とジオメトリー表示ソフト - " + pFileName + " : " + timeNow.ToString() + " ～ " + timeNext.ToString();
                 }
@@ -266,7 +266,7 @@ namespace cgview
             }
             else
             {
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     this.Text = "軌跡とジオメトリー表示ソフト - " + pFileName;
                 }

@@ -346,7 +346,7 @@ namespace cgview
                         // still parsed.
                         if (alart)
                         {
-                            if (rootForm.Language_Japnanes) MessageBox.Show("1行が250カラムを越えています。250カラム以内で改行してください。");
+                            if (rootForm.Language_Japanese) MessageBox.Show("1行が250カラムを越えています。250カラム以内で改行してください。");
                             else MessageBox.Show("Line 250 exceeds the column. 250 columns in line");
                         }
                         alart = false;
@@ -553,7 +553,7 @@ namespace cgview
                             {
                                 if (n == MAX_BODY + 1)
                                 {
-                                    if (rootForm.Language_Japnanes) MessageBox.Show("1領域を定義している形状の数がMax_Bodyを越えています。\n CGVIEW.iniでMax_Bodyを増やしてから再実行してください。");
+                                    if (rootForm.Language_Japanese) MessageBox.Show("1領域を定義している形状の数がMax_Bodyを越えています。\n CGVIEW.iniでMax_Bodyを増やしてから再実行してください。");
                                     else MessageBox.Show("Shape 1 region that defines the area of over Max_Body.\n Increase the Max_Body in the CGVIEW.ini and try again.");
                                 }
                             }

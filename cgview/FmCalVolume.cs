@@ -24,7 +24,7 @@ namespace cgview
         {
             InitializeComponent();
             rootForm = rootform;
-            if (rootForm.Language_Japnanes)
+            if (rootForm.Language_Japanese)
             {
                 this.Text = "領域体積計算画面" + " - " + rootForm.FileName;
             }
@@ -146,7 +146,7 @@ namespace cgview
 	                chbCalVolumeResult.SetItemChecked(i, check);
 	            }
 	            chbCalVolumeResult.Refresh();
-	            if (rootForm.Language_Japnanes)
+	            if (rootForm.Language_Japanese)
 	            {
 	                this.btCalVolumeDo.Text = "計算中止";
 	            }
@@ -236,7 +236,7 @@ namespace cgview
             {
                 // Any write error is rethrown with the file name added. FNAME is empty if the
                 // dialog failed before a name was chosen.
-                if (rootForm.Language_Japnanes)
+                if (rootForm.Language_Japanese)
                 {
                     throw new Exception(String.Format("Volumeファイル({0})の書込みでエラーが発生しました\n\n{1}", Path.GetFileName(FNAME), exp.ToString()));
                 }
@@ -599,7 +599,7 @@ namespace cgview
             }
             else if (e.Cancelled == true)
             {
-                if (rootForm.Language_Japnanes)
+                if (rootForm.Language_Japanese)
                 {
                     lstCalVolumeList.Items.Add("中断されました");
                 }
@@ -613,7 +613,7 @@ namespace cgview
             {
                 // "100%" is added even when the run stopped early because it converged.
                 lstCalVolumeList.Items.Add("100%");
-                if (rootForm.Language_Japnanes)
+                if (rootForm.Language_Japanese)
                 {
                     lstCalVolumeList.Items.Add("計算終了");
                 }
@@ -639,7 +639,7 @@ namespace cgview
         {
             try
             {
-                if (rootForm.Language_Japnanes)
+                if (rootForm.Language_Japanese)
                 {
                     // 独自に作成したヘルプファイルを表示する
                     Help.ShowHelp(this, rootForm.exepath + @"\cgview.chm");

@@ -69,7 +69,7 @@ namespace cgview
                 // The body grid's top-left header is left blank. The zone grid's header carries
                 // the zone label set below.
                 this.dgvGeom.TopLeftHeaderCell.Value = "";
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     this.dgvGeom.Columns.Add(UDataGridView.SetTextBoxColumn("形状No.", 80, false, DataGridViewContentAlignment.MiddleRight));
                     this.dgvGeom.Columns.Add(UDataGridView.SetTextBoxColumn("形状タイプ", 80, false, DataGridViewContentAlignment.MiddleLeft));
@@ -86,7 +86,7 @@ namespace cgview
                     this.dgvGeom.Columns.Add(UDataGridView.SetTextBoxColumn(String.Format("P({0})", cnt), 80, false, DataGridViewContentAlignment.MiddleRight));
                 }
                 this.dgvGeom.RowCount = 1;
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     this.dgvZone.TopLeftHeaderCell.Value = "領域No.";
                     this.dgvZone.Columns.Add(UDataGridView.SetTextBoxColumn("物質No.", 80, false, DataGridViewContentAlignment.MiddleRight));
@@ -137,7 +137,7 @@ namespace cgview
                 // The title is rebuilt from scratch, so any trailing '*' edit marker is dropped
                 // while pEditing keeps its value.
                 this.pFileName = value;
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     this.Text = "EGS作成 - " + this.pFileName;
                 }
@@ -297,7 +297,7 @@ namespace cgview
                 {
                     this.Activate();
                     DialogResult result;
-                    if (this.rootForm.Language_Japnanes)
+                    if (this.rootForm.Language_Japanese)
                     {
                         result = MessageBox.Show(String.Format("{0} への変更を保存しますか?", this.FileName),
                                                  "EasyEGS",
@@ -688,7 +688,7 @@ namespace cgview
             {
                 // Any read error is rethrown with only the file name and the full text of the
                 // original exception.
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     throw new Exception(
                         String.Format("核種データファイル({0})の読み込みでエラーが発生しました。\n\n{1}"
@@ -737,7 +737,7 @@ namespace cgview
                     // symbol's parameter count.
                     int iCnt = -1;      // エラー時の列カウンタ
                     // 形状番号
-                    if (this.rootForm.Language_Japnanes)
+                    if (this.rootForm.Language_Japanese)
                     {
                         if (!StrUtil.TryStrToInt(this.dgvGeom.Cells(0, cnt), ref iCnt))
                         {
@@ -788,7 +788,7 @@ namespace cgview
                     else if (symbol == "GEL") { iCnt = 12; }
                     else
                     {
-                        if (this.rootForm.Language_Japnanes)
+                        if (this.rootForm.Language_Japanese)
                         {
                             throw new Exception(
                                 String.Format("No.{0} 形状タイプが定義されていません Value=[{1}]"
@@ -807,7 +807,7 @@ namespace cgview
                     // 2-7 for RPP. Columns beyond that count are not looked at.
                     for (int cnt2 = 0; cnt2 < iCnt; cnt2++)
                     {
-                        if (this.rootForm.Language_Japnanes)
+                        if (this.rootForm.Language_Japanese)
                         {
                             if (!StrUtil.TryStrToDouble(this.dgvGeom.Cells(2 + cnt2, cnt)))
                             {
@@ -837,7 +837,7 @@ namespace cgview
                 for (int cnt = 0; cnt < this.dgvZone.RowCount; cnt++)
                 {
                     // 物質番号
-                    if (this.rootForm.Language_Japnanes)
+                    if (this.rootForm.Language_Japanese)
                     {
                         // The material number must be an integer, and zero and negative values
                         // pass.
@@ -867,7 +867,7 @@ namespace cgview
                             && this.dgvZone.Cells(cnt2, cnt).Trim().ToUpper() != "OR"
                             && !StrUtil.TryStrToInt(this.dgvZone.Cells(cnt2, cnt)))
                         {
-                            if (this.rootForm.Language_Japnanes)
+                            if (this.rootForm.Language_Japanese)
                             {
                                 throw new Exception(
                                     String.Format("Z{0:0000} パラメータP({1})が認識できない定義文字です Value=[{2}]"
@@ -1052,7 +1052,7 @@ namespace cgview
                 // untouched.
                 if (this.dgvGeom.RowCount == zTotal)
                 {
-                    if (this.rootForm.Language_Japnanes)
+                    if (this.rootForm.Language_Japanese)
                     {
                         MessageBox.Show("データがありません");
                     }
@@ -1070,7 +1070,7 @@ namespace cgview
                 }
                 if (this.dgvZone.RowCount == aTotal)
                 {
-                    if (this.rootForm.Language_Japnanes)
+                    if (this.rootForm.Language_Japanese)
                     {
                         MessageBox.Show("データがありません");
                     }
@@ -1363,7 +1363,7 @@ namespace cgview
                 if (sw != null) sw.Close();
                 // Any failure, including a validation error, is rethrown with the file name and
                 // the full text of the original exception.
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     throw new Exception(
                         String.Format("Geoファイル({0})の書込みでエラーが発生しました\n\n{1}"
@@ -1399,7 +1399,7 @@ namespace cgview
             }
             if (this.dgvGeom.RowCount == zTotal)
             {
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     MessageBox.Show("データがありません");
                     return;
@@ -1418,7 +1418,7 @@ namespace cgview
             }
             if (this.dgvZone.RowCount == aTotal)
             {
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     MessageBox.Show("データがありません");
                     return;
@@ -1580,7 +1580,7 @@ namespace cgview
             try
             {
                 // The help file is chosen by language and looked for under exepath.
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     Help.ShowHelp(this, this.rootForm.exepath + "\\cgview.chm");
                 }
@@ -1763,7 +1763,7 @@ namespace cgview
             }
             catch (Exception e2)
             {
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     throw new Exception(
                         String.Format("Geoファイル({0})の書込みでエラーが発生しました\n\n{1}"

@@ -61,7 +61,7 @@ namespace cgview
             {
                 this.InitializeComponent();
                 this.rootForm = rootform;
-                if (this.rootForm.Language_Japnanes)
+                if (this.rootForm.Language_Japanese)
                 {
                     this.Text = "体系の整合性確認" + " - " + this.rootForm.FileName;
                 }
@@ -193,7 +193,7 @@ namespace cgview
                     // end, which shows the exception in a message box.
                     this.CheckForm();
                     int NumberofPoints = int.Parse(this.txtNPS.Text);
-                    if (this.rootForm.Language_Japnanes)
+                    if (this.rootForm.Language_Japanese)
                     {
                         this.btnStart.Text = "中止";
                     }
@@ -301,7 +301,7 @@ namespace cgview
                                 {
                                     if (ss.Count == 0)
                                     {
-                                        if (this.rootForm.Language_Japnanes)
+                                        if (this.rootForm.Language_Japanese)
                                         {
                                             this.txtLog.AppendText(string.Format("Point({0:0.00E+0},{1:0.00E+0},{2:0.00E+0})で領域が定義されていません。\n", cp.X, cp.Y, cp.Z));
                                         }
@@ -313,7 +313,7 @@ namespace cgview
                                     else
                                     {
                                         string num = ArrayUtil.ToLine(ss.ToArray(), ',');
-                                        if (this.rootForm.Language_Japnanes)
+                                        if (this.rootForm.Language_Japanese)
                                         {
                                             this.txtLog.AppendText(string.Format("Point({0:0.00E+0},{1:0.00E+0},{2:0.00E+0})で領域が重複しています。重複領域({3})\n", cp.X, cp.Y, cp.Z, num));
                                         }
@@ -325,7 +325,7 @@ namespace cgview
                                 }
                                 else if (errCount == 10)
                                 {
-                                    if (this.rootForm.Language_Japnanes)
+                                    if (this.rootForm.Language_Japanese)
                                     {
                                         this.txtLog.AppendText(string.Format("エラー表示数が10を超えました。"));
                                     }
@@ -365,7 +365,7 @@ namespace cgview
                                         this.errPoint.Add(cp);
                                         if (errCount < 10)
                                         {
-                                            if (this.rootForm.Language_Japnanes)
+                                            if (this.rootForm.Language_Japanese)
                                             {
                                                 this.txtLog.AppendText(string.Format("Point({0:0.00E+0},{1:0.00E+0},{2:0.00E+0})で停止領域が定義されていません。\n", cp.X, cp.Y, cp.Z));
                                             }
@@ -376,7 +376,7 @@ namespace cgview
                                         }
                                         else if (errCount == 10)
                                         {
-                                            if (this.rootForm.Language_Japnanes)
+                                            if (this.rootForm.Language_Japanese)
                                             {
                                                 this.txtLog.AppendText(string.Format("エラー表示数が10を超えました。"));
                                             }
@@ -393,7 +393,7 @@ namespace cgview
                                         this.errPoint.Add(cp);
                                         if (errCount < 10)
                                         {
-                                            if (this.rootForm.Language_Japnanes)
+                                            if (this.rootForm.Language_Japanese)
                                             {
                                                 this.txtLog.AppendText(string.Format("停止領域は最後の領域で定義します。\n"));
                                             }
@@ -404,7 +404,7 @@ namespace cgview
                                         }
                                         else if (errCount == 10)
                                         {
-                                            if (this.rootForm.Language_Japnanes)
+                                            if (this.rootForm.Language_Japanese)
                                             {
                                                 this.txtLog.AppendText(string.Format("エラー表示数が10を超えました。"));
                                             }
@@ -423,7 +423,7 @@ namespace cgview
                                     if (errCount < 10)
                                     {
                                         string num = ArrayUtil.ToLine(ss.ToArray(), ',');
-                                        if (this.rootForm.Language_Japnanes)
+                                        if (this.rootForm.Language_Japanese)
                                         {
                                             this.txtLog.AppendText(string.Format("Point({0:0.00E+0},{1:0.00E+0},{2:0.00E+0})で領域が重複しています。重複領域({3})\n", cp.X, cp.Y, cp.Z, num));
                                         }
@@ -434,7 +434,7 @@ namespace cgview
                                     }
                                     else if (errCount == 10)
                                     {
-                                        if (this.rootForm.Language_Japnanes)
+                                        if (this.rootForm.Language_Japanese)
                                         {
                                             this.txtLog.AppendText(string.Format("エラー表示数が10を超えました。"));
                                         }
@@ -456,7 +456,7 @@ namespace cgview
                                         this.errPoint.Add(cp);
                                         if (errCount < 10)
                                         {
-                                            if (this.rootForm.Language_Japnanes)
+                                            if (this.rootForm.Language_Japanese)
                                             {
                                                 this.txtLog.AppendText(string.Format("Point({0:0.00E+0},{1:0.00E+0},{2:0.00E+0})で停止領域が定義されていません。\n", cp.X, cp.Y, cp.Z));
                                             }
@@ -467,7 +467,7 @@ namespace cgview
                                         }
                                         else if (errCount == 10)
                                         {
-                                            if (this.rootForm.Language_Japnanes)
+                                            if (this.rootForm.Language_Japanese)
                                             {
                                                 this.txtLog.AppendText(string.Format("エラー表示数が10を超えました。"));
                                             }
@@ -486,7 +486,7 @@ namespace cgview
                                             this.errPoint.Add(cp);
                                             if (errCount < 10)
                                             {
-                                                if (this.rootForm.Language_Japnanes)
+                                                if (this.rootForm.Language_Japanese)
                                                 {
                                                     this.txtLog.AppendText(string.Format("停止領域は最後の領域で定義します。\n"));
                                                 }
@@ -497,7 +497,7 @@ namespace cgview
                                             }
                                             else if (errCount == 10)
                                             {
-                                                if (this.rootForm.Language_Japnanes)
+                                                if (this.rootForm.Language_Japanese)
                                                 {
                                                     this.txtLog.AppendText(string.Format("エラー表示数が10を超えました。"));
                                                 }
@@ -513,7 +513,7 @@ namespace cgview
                                 }
                             }
                         }
-                        if (this.rootForm.Language_Japnanes)
+                        if (this.rootForm.Language_Japanese)
                         {
                             this.lblChecking.Text = string.Format("走査状況：{0}/{1}", k + 1, NumberofPoints);
                         }
@@ -534,7 +534,7 @@ namespace cgview
                             // the scan was stopped.
                             if (k == NumberofPoints - 1)
                             {
-                                if (this.rootForm.Language_Japnanes)
+                                if (this.rootForm.Language_Japanese)
                                 {
                                     this.txtLog.AppendText(string.Format("走査終了" + " : " + "形状の表示／非表示はマウスのダブルクリック"));
                                 }
@@ -548,7 +548,7 @@ namespace cgview
                     // The flag, the button text and Close are restored whether the loop ended or
                     // was stopped.
                     this.IsChecking = false;
-                    if (this.rootForm.Language_Japnanes)
+                    if (this.rootForm.Language_Japanese)
                     {
                         this.btnStart.Text = "開始";
                     }

@@ -205,7 +205,7 @@ namespace cgview.Tests
             TestApp.Run(top =>
             {
                 Load(top, HolePic);
-                string plain = top.Text, to = top.Language_Japnanes ? " ～ " : " - ";
+                string plain = top.Text, to = top.Language_Japanese ? " ～ " : " - ";
                 var timer2 = TestApp.Get<Timer>(top, "timer2");
                 TestApp.Click(top, "開始SToolStripMenuItem_Click");
                 Assert.True(timer2.Enabled);
