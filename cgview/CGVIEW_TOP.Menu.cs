@@ -821,9 +821,9 @@ namespace cgview
             // rotation before the view is redrawn. The order matters because matrix products do
             // not commute.
             Matrix4d matRotX = Matrix4d.RotateX(0.02);
-            Matrix4d matRotY = Matrix4d.RotateZ(0.02);
+            Matrix4d matRotZ = Matrix4d.RotateZ(0.02);
             glc.matRotate = Matrix4d.Mult(glc.matRotate, matRotX);
-            glc.matRotate = Matrix4d.Mult(glc.matRotate, matRotY);
+            glc.matRotate = Matrix4d.Mult(glc.matRotate, matRotZ);
             glc.Refresh();
         }
     }
