@@ -327,28 +327,28 @@ namespace cgview
             // here (0 and 3, for example) apply no shift.
             if (typ == 1) { GL.Translate(0, -1 * size, 0); }//文字の下中央になるようにシフト(18)
             if (typ == 2) { GL.Translate(0, -0.5 * size, 0); }//文字の中心下中央になるようにシフト(23)下描写のx方向用
-            if (typ == 4) { GL.Translate(-0.5 * (double)s.Length * size, -1 * size, 0); }//下∓d
-            if (typ == 5) { GL.Translate(-0.5 * (double)s.Length * size, -0.5 * size, 0); }//横中心描写
-            if (typ == 6) { GL.Translate(-0.5 * (double)s.Length * size, 0, 0); }//横中心描写
-            if (typ == 7) { GL.Translate(-1 * (double)s.Length * size, -1 * size, 0); }//shift用
-            if (typ == 8) { GL.Translate(-1 * (double)s.Length * size, -0.5 * size, 0); }//shift用
-            if (typ == 9) { GL.Translate(-1 * (double)s.Length * size, 0, 0); }//shift用
-            if (typ == 10) { GL.Translate(0, -0.5 * size, -0.5 * (double)s.Length * size); }//文字の中心下中央Z平面用になるようにシフト
-            if (typ == 11) { GL.Translate(0, -0.5 * size, 0.5 * (double)s.Length * size); }//文字の中心下中央Z平面用になるようにシフト
+            if (typ == 4) { GL.Translate(-0.5 * s.Length * size, -1 * size, 0); }//下∓d
+            if (typ == 5) { GL.Translate(-0.5 * s.Length * size, -0.5 * size, 0); }//横中心描写
+            if (typ == 6) { GL.Translate(-0.5 * s.Length * size, 0, 0); }//横中心描写
+            if (typ == 7) { GL.Translate(-1 * s.Length * size, -1 * size, 0); }//shift用
+            if (typ == 8) { GL.Translate(-1 * s.Length * size, -0.5 * size, 0); }//shift用
+            if (typ == 9) { GL.Translate(-1 * s.Length * size, 0, 0); }//shift用
+            if (typ == 10) { GL.Translate(0, -0.5 * size, -0.5 * s.Length * size); }//文字の中心下中央Z平面用になるようにシフト
+            if (typ == 11) { GL.Translate(0, -0.5 * size, 0.5 * s.Length * size); }//文字の中心下中央Z平面用になるようにシフト
             if (typ == 12) { GL.Translate(0, 0.5 * size, 0); }//Y平面描写の時、少し下 18.1.13
             if (typ == 13) { GL.Translate(0, 0, -0.5 * size); }
-            if (typ == 14) { GL.Translate(0.0, 0.5 * (double)s.Length * size, -0.5 * size); }//Y平面描写の時、少し右
-            if (typ == 15) { GL.Translate(0.0, -0.5 * (double)s.Length * size, -0.5 * size); }//Y平面描写の時、少し下 18.1.13
-            if (typ == 16) { GL.Translate(1 * (double)s.Length * size, 0, -0.5 * size); }
+            if (typ == 14) { GL.Translate(0.0, 0.5 * s.Length * size, -0.5 * size); }//Y平面描写の時、少し右
+            if (typ == 15) { GL.Translate(0.0, -0.5 * s.Length * size, -0.5 * size); }//Y平面描写の時、少し下 18.1.13
+            if (typ == 16) { GL.Translate(1 * s.Length * size, 0, -0.5 * size); }
             if (typ == 17) { GL.Translate(0.0, 0.0, -1.5*size); }//ZY平面座標軸描写の時、少し左
-            if (typ == 18) { GL.Translate(0.5 * (double)s.Length * size, 0, -0.5 * size); }
-            if (typ == 19) { GL.Translate(-0.5 * (double)s.Length * size, 0.5 * size, 0.0); }//描写位置ずれ修正
-            if (typ == 20) { GL.Translate(-0.5 * (double)s.Length * size, 0, -0.5 * size); }
-            if (typ == 21) { GL.Translate(-1 * (double)s.Length * size, 0, -0.5 * size); }//shift用
+            if (typ == 18) { GL.Translate(0.5 * s.Length * size, 0, -0.5 * size); }
+            if (typ == 19) { GL.Translate(-0.5 * s.Length * size, 0.5 * size, 0.0); }//描写位置ずれ修正
+            if (typ == 20) { GL.Translate(-0.5 * s.Length * size, 0, -0.5 * size); }
+            if (typ == 21) { GL.Translate(-1 * s.Length * size, 0, -0.5 * size); }//shift用
             if (typ == 22) { GL.Translate(0.0, 0.0, -2.5*size); }//ZX平面
             if (typ == 23) { GL.Translate(0.0, 0.0, 0.0); }//XY平面　XYの高さ0.の時
             if (typ == 24) { GL.Translate(0, -1.5 * size, 0); }//上どうし描写あたり判定で↓えにシフト
-            if (typ == 25) {GL.Translate(-1*(double)(s.Length*size)+ 0.5*size, 0.0, -0.5 * size); }
+            if (typ == 25) {GL.Translate(-1*(s.Length*size)+ 0.5*size, 0.0, -0.5 * size); }
             
             // The angles act only as flags: each branch looks at whether az, ay or ax is non-zero,
             // not at the exact value. When more than one is non-zero, the ax branch is checked
@@ -515,9 +515,9 @@ namespace cgview
                     }
 
                     Color[] color = new Color[3];
-                    color[0] = ((ViewSetting_Core)vs.Photon).Color;
-                    color[1] = ((ViewSetting_Core)vs.Electron).Color;
-                    color[2] = ((ViewSetting_Core)vs.Positron).Color;
+                    color[0] = vs.Photon.Color;
+                    color[1] = vs.Electron.Color;
+                    color[2] = vs.Positron.Color;
 
 
                     // LineType 0–3 maps to Solid, Dash, DashDot and DashDotDot. Any other value

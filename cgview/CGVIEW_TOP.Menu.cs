@@ -52,7 +52,7 @@ namespace cgview
                     for(int j=0; j < vs.Title.Count(); j++)
                     {
                         string Buf1 = vs.Title[j];
-                        G1.DrawString(Buf1, G1Font, G1Brush, 0.0f,(float)G1j);
+                        G1.DrawString(Buf1, G1Font, G1Brush, 0.0f,G1j);
                         G1j += 20;
                     }
 
@@ -101,7 +101,7 @@ namespace cgview
                     for (int j = 0; j < vs.MemoText.Count(); j++)
                     {
                         string Buf1 = vs.MemoText[j];
-                        G1.DrawString(Buf1, G1Font, G1Brush, 0.0f, (float)G1j);
+                        G1.DrawString(Buf1, G1Font, G1Brush, 0.0f, G1j);
                         G1j += 20;
                     }
                     G1.Dispose();
@@ -760,8 +760,8 @@ namespace cgview
             double heightRatio, widthRatio, h;
             int d1, d2;
 
-            heightRatio = pageHeight / (double)im.Height;
-            widthRatio = pageWidth / (double)im.Width;
+            heightRatio = pageHeight / im.Height;
+            widthRatio = pageWidth / im.Width;
             h = heightRatio;
             if (widthRatio < h)
             {
@@ -769,8 +769,8 @@ namespace cgview
             }
             // Example: a 1000×800 image on a 700×500 margin gives ratios of 0.7 and 0.625. The
             // smaller one, 0.625, is used, so the image is drawn at 625×500.
-            d1 = (int)(h * (int)im.Height);
-            d2 = (int)(h * (int)im.Width);
+            d1 = (int)(h * im.Height);
+            d2 = (int)(h * im.Width);
 
             e.Graphics.DrawImage(im,
                                  e.MarginBounds.X, e.MarginBounds.Y,

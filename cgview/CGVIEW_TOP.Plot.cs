@@ -140,7 +140,7 @@ namespace cgview {
             for (int i = 1; i < zf.Count(); i++) {
                 // r starts at 254 and is lowered once for every other positive entry, so each such
                 // surface gets its own reference value.
-                int r = (int)(255 - 1);
+                int r = 255 - 1;
 
                 //Zbufferを基準面で満たす
                 GL.ClearStencil(255);
@@ -466,7 +466,7 @@ namespace cgview {
                 //ポイントサイズを設定
                 GL.PointSize((float)(Gsp.Width * pi.Weight));
                 //色を設定
-                GL.Color3((Color)Gsp.Color);
+                GL.Color3(Gsp.Color);
                 //描く
                 this.glc.glPoint(pi.p);
                 //ポイントサイズを戻す
@@ -497,7 +497,7 @@ namespace cgview {
                     }
                 }
                 SetLine(1, Gsp.LineType, (float)(Gsp.Width * pi.Weight));
-                GL.Color3((Color)Gsp.Color);
+                GL.Color3(Gsp.Color);
                 this.glc.glLine(ps, pe);
 
                 UnSetLine();
@@ -518,7 +518,7 @@ namespace cgview {
 
         private void UnSetLine() {
             // Restores the defaults changed by SetLine, so each segment sets its own style.
-            GL.LineWidth((float)1);
+            GL.LineWidth(1.0f);
             GL.Disable(EnableCap.LineStipple);
         }
     }
