@@ -424,10 +424,8 @@ namespace cgview
                 string ext;
                 String fType;
 
-                Size cSize = glc.ClientSize;
-
                 //描画領域のサイズからビットマップを作成する
-                mem = new Bitmap(cSize.Width, glc.ClientSize.Height);
+                mem = new Bitmap(glc.ClientSize.Width, glc.ClientSize.Height);
                 // The locked rectangle is the client rectangle, so the bitmap size taken from
                 // ClientSize must match it or LockBits throws.
                 outputRedData = mem.LockBits(glc.ClientRectangle, ImageLockMode.WriteOnly,
@@ -636,8 +634,7 @@ namespace cgview
                 }
                 for (int i = 0; i < ep.Count(); i++)
                 {
-                    var zn = ep[i];
-                    zns.Add(zn);
+                    zns.Add(ep[i]);
                 }
             }
             else

@@ -35,8 +35,7 @@ namespace cgview
                     }
                     // Each line takes 20 pixels and 10 pixels of margin are added: one line gives
                     // a 30-pixel strip, two give 50.
-                    int Hight = CNT * 20 + 10;
-                    pictTitle.Height = Hight;
+                    pictTitle.Height = CNT * 20 + 10;
                     pictTitle.Width = 300;
                     Bitmap B1 = new Bitmap(pictTitle.Width, pictTitle.Height);
 
@@ -51,8 +50,7 @@ namespace cgview
                     int G1j=0;
                     for(int j=0; j < vs.Title.Count(); j++)
                     {
-                        string Buf1 = vs.Title[j];
-                        G1.DrawString(Buf1, G1Font, G1Brush, 0.0f,G1j);
+                        G1.DrawString(vs.Title[j], G1Font, G1Brush, 0.0f,G1j);
                         G1j += 20;
                     }
 
@@ -87,8 +85,7 @@ namespace cgview
                         // One line per entry, as for the title.
                         CNT = vs.MemoText.Count();
                     }
-                    int Hight = CNT * 20 + 10;
-                    pictMemo.Height = Hight;
+                    pictMemo.Height = CNT * 20 + 10;
                     pictMemo.Width = 300;
                     Bitmap B1 = new Bitmap(pictMemo.Width, pictMemo.Height);
 
@@ -100,8 +97,7 @@ namespace cgview
                     int G1j = 0;
                     for (int j = 0; j < vs.MemoText.Count(); j++)
                     {
-                        string Buf1 = vs.MemoText[j];
-                        G1.DrawString(Buf1, G1Font, G1Brush, 0.0f, G1j);
+                        G1.DrawString(vs.MemoText[j], G1Font, G1Brush, 0.0f, G1j);
                         G1j += 20;
                     }
                     G1.Dispose();
@@ -506,8 +502,7 @@ namespace cgview
                         }
                         for (int i = 0; i < ep.Count; i++)
                         {
-                            telroVex.Utility.Zone Z1 = ep[i];
-                            zns.Add(Z1);
+                            zns.Add(ep[i]);
                         }
                     }
                     else
@@ -529,8 +524,7 @@ namespace cgview
                         }
                         for (int i = 0; i < ep.Count; i++)
                         {
-                            telroVex.Utility.Zone Z1 = ep[i];
-                            zns.Add(Z1);
+                            zns.Add(ep[i]);
                         }
                     }
                     else
@@ -744,9 +738,7 @@ namespace cgview
 
         private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            System.Reflection.Assembly ThisExe;
-            ThisExe = System.Reflection.Assembly.GetEntryAssembly();
-            string path = System.IO.Path.GetDirectoryName(ThisExe.Location);
+            string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
 
             // The view is saved to a bitmap beside the executable and read back. The page is then
             // scaled by the smaller of the two ratios so it keeps its aspect and fits inside the

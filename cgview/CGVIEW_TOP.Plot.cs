@@ -295,9 +295,7 @@ namespace cgview {
                                             for (int j = 1; j < pi_s.Count; j++) {
                                                 ParticleInfo pi = pi_s[j - 1];
                                                 ParticleInfo pi2 = pi_s[j];
-                                                Vector3d ps = pi.p;
-                                                Vector3d pe = pi2.p;
-                                                plotsToLine(pi, pi2, ps, pe);
+                                                plotsToLine(pi, pi2, pi.p, pi2.p);
                                             }
                                         } else {
                                             //直線の始点終点を時間ステップを考慮して調整
@@ -398,9 +396,7 @@ namespace cgview {
                                                     for (int j = 1; j < pi_s2.Count; j++) {
                                                         ParticleInfo pi3 = pi_s2[j - 1];
                                                         ParticleInfo pi4 = pi_s2[j];
-                                                        Vector3d ps2 = pi3.p;
-                                                        Vector3d pe2 = pi4.p;
-                                                        plotsToLine(pi3, pi4, ps2, pe2);
+                                                        plotsToLine(pi3, pi4, pi3.p, pi4.p);
                                                     }
                                                 }
                                             }

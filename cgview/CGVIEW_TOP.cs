@@ -150,8 +150,7 @@ namespace cgview
                 MouseDownM = 0;
                 MouseDownR = 0;
 
-                Assembly myAssembly = Assembly.GetEntryAssembly();
-                exepath = Path.GetDirectoryName(myAssembly.Location);
+                exepath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
                 // Geometry, picture and map dialogs all start in the parent of the executable's
                 // folder, not in the executable's folder itself.
                 String fpath = Directory.GetParent(exepath).ToString();
@@ -161,11 +160,9 @@ namespace cgview
 
                 // The combo box lists every culture, including neutral and custom ones, with
                 // DisplayName as the visible text.
-                CultureInfo[] c1 = CultureInfo.GetCultures(CultureTypes.AllCultures);
-                comboBox1.DataSource = c1;
+                comboBox1.DataSource = CultureInfo.GetCultures(CultureTypes.AllCultures);
                 comboBox1.DisplayMember = "DisplayName";
 
-                CultureInfo Culture = CultureInfo.CurrentCulture;
                 // Title language follows the UI culture, not CurrentCulture, so an enabled
                 // "En_Switch" gives English titles even on a Japanese system.
                 if (Thread.CurrentThread.CurrentUICulture.Name.StartsWith("ja"))
@@ -176,9 +173,6 @@ namespace cgview
                 {
                     Language_Japanese = false;
                 }
-
-                OperatingSystem os = Environment.OSVersion;
-                bool b = Environment.Is64BitOperatingSystem;
 
                 // Reparenting label1 onto glc makes its position relative to the GL control, so it
                 // draws over the 3D view.
