@@ -317,7 +317,6 @@ namespace cgview
             // rotation. Push and Pop keep the shift from building up over successive labels.
             GL.PushMatrix();
             Matrix4d buf = Matrix4d.Identity;
-            buf = Matrix4d.Identity;
             UGLControl.TextAlign txtalg = UGLControl.TextAlign.center_bottom;
             Vector3d pos2 = new Vector3d(x, y, z);
 
