@@ -420,7 +420,7 @@ namespace cgview
             Bitmap mem = null;
             try
             {
-                BitmapData outputRedData;
+                BitmapData outputData;
                 string ext;
                 String fType;
 
@@ -428,12 +428,12 @@ namespace cgview
                 mem = new Bitmap(glc.ClientSize.Width, glc.ClientSize.Height);
                 // The locked rectangle is the client rectangle, so the bitmap size taken from
                 // ClientSize must match it or LockBits throws.
-                outputRedData = mem.LockBits(glc.ClientRectangle, ImageLockMode.WriteOnly,
+                outputData = mem.LockBits(glc.ClientRectangle, ImageLockMode.WriteOnly,
                     System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 // OpenGL returns rows bottom-up; Bgra bytes land in the same in-memory order as
                 // Format32bppArgb on little-endian Windows, so no channel swap is needed.
-                GL.ReadPixels(0, 0, glc.ClientSize.Width, glc.ClientSize.Height, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, outputRedData.Scan0);
-                mem.UnlockBits(outputRedData);
+                GL.ReadPixels(0, 0, glc.ClientSize.Width, glc.ClientSize.Height, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, outputData.Scan0);
+                mem.UnlockBits(outputData);
                 // Rotate180FlipX amounts to a vertical flip, turning the bottom-up OpenGL rows
                 // into the top-down order a Bitmap expects.
                 mem.RotateFlip(RotateFlipType.Rotate180FlipX);

@@ -280,8 +280,8 @@ namespace cgview {
                                     // time lies inside [timeNow, timeNext] when a window is set.
                                     if (pi_s.Count == 1) {
                                         if (this.timeNext > 0) {
-                                            double multiBirth = pi_s[0].LifeTime;
-                                            if (multiBirth >= this.timeNow && multiBirth <= this.timeNext) {
+                                            double pointTime = pi_s[0].LifeTime;
+                                            if (pointTime >= this.timeNow && pointTime <= this.timeNext) {
                                                 plotPoint(pi_s[0]);
                                             }
                                         } else {
