@@ -20,7 +20,7 @@ namespace cgview
     public partial class CGVIEW_TOP
         : Form
     {
-        public bool Language_Japnanes;
+        public bool Language_Japanese;
         public string exepath;
         public string geopath;
         public string picpath;
@@ -32,7 +32,7 @@ namespace cgview
         private int childFormNumber;
         public IniCGView iniCGView;
         public bool geoFormShow;
-        public bool settinFormShow;
+        public bool settingFormShow;
         public FmSetting fmSetting;
         FmEGSChild childForm;
         public bool checkFormShow;
@@ -71,7 +71,7 @@ namespace cgview
         private System.Windows.Forms.ToolStripMenuItem 表示タイプXToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ツールTToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 視点の保存YToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem slot11Save;
+        private System.Windows.Forms.ToolStripMenuItem slot1Save;
         private System.Windows.Forms.ToolStripMenuItem slot2Save;
         private System.Windows.Forms.ToolStripMenuItem slot3Save;
         private System.Windows.Forms.ToolStripMenuItem slot4Save;
@@ -150,8 +150,7 @@ namespace cgview
                 MouseDownM = 0;
                 MouseDownR = 0;
 
-                Assembly myAssembly = Assembly.GetEntryAssembly();
-                exepath = Path.GetDirectoryName(myAssembly.Location);
+                exepath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
                 // Geometry, picture and map dialogs all start in the parent of the executable's
                 // folder, not in the executable's folder itself.
                 String fpath = Directory.GetParent(exepath).ToString();
@@ -161,24 +160,19 @@ namespace cgview
 
                 // The combo box lists every culture, including neutral and custom ones, with
                 // DisplayName as the visible text.
-                CultureInfo[] c1 = CultureInfo.GetCultures(CultureTypes.AllCultures);
-                comboBox1.DataSource = c1;
+                comboBox1.DataSource = CultureInfo.GetCultures(CultureTypes.AllCultures);
                 comboBox1.DisplayMember = "DisplayName";
 
-                CultureInfo Culture = CultureInfo.CurrentCulture;
                 // Title language follows the UI culture, not CurrentCulture, so an enabled
                 // "En_Switch" gives English titles even on a Japanese system.
                 if (Thread.CurrentThread.CurrentUICulture.Name.StartsWith("ja"))
                 {
-                    Language_Japnanes = true;
+                    Language_Japanese = true;
                 }
                 else
                 {
-                    Language_Japnanes = false;
+                    Language_Japanese = false;
                 }
-
-                OperatingSystem os = Environment.OSVersion;
-                bool b = Environment.Is64BitOperatingSystem;
 
                 // Reparenting label1 onto glc makes its position relative to the GL control, so it
                 // draws over the 3D view.
@@ -207,9 +201,9 @@ namespace cgview
                 label3.ForeColor = iniCGView.ForeColor;
                 MenuOnOff(0);
                 geoFormShow = false;
-                settinFormShow = false;
+                settingFormShow = false;
                 // Assigning through the property, not pFileName, also sets the window title;
-                // Language_Japnanes is already set at this point, so the title language is right.
+                // Language_Japanese is already set at this point, so the title language is right.
                 FileName = "Opening Data";
                 pictBox.Visible = false;
                 pictTitle.Visible = false;
@@ -233,7 +227,7 @@ namespace cgview
             set
             {
                 pFileName = value;
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     this.Text = "軌跡とジオメトリー表示ソフト - " + pFileName;
                 }
@@ -255,7 +249,7 @@ namespace cgview
         {
             if (docheck)
             {
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     this.Text = "軌跡とジオメトリー表示ソフト - " + pFileName + " : " + timeNow.ToString() + " ～ " + timeNext.ToString();
                 }
@@ -266,7 +260,7 @@ namespace cgview
             }
             else
             {
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     this.Text = "軌跡とジオメトリー表示ソフト - " + pFileName;
                 }

@@ -35,8 +35,7 @@ namespace cgview
                     }
                     // Each line takes 20 pixels and 10 pixels of margin are added: one line gives
                     // a 30-pixel strip, two give 50.
-                    int Hight = CNT * 20 + 10;
-                    pictTitle.Height = Hight;
+                    pictTitle.Height = CNT * 20 + 10;
                     pictTitle.Width = 300;
                     Bitmap B1 = new Bitmap(pictTitle.Width, pictTitle.Height);
 
@@ -51,8 +50,7 @@ namespace cgview
                     int G1j=0;
                     for(int j=0; j < vs.Title.Count(); j++)
                     {
-                        string Buf1 = vs.Title[j];
-                        G1.DrawString(Buf1, G1Font, G1Brush, 0.0f,(float)G1j);
+                        G1.DrawString(vs.Title[j], G1Font, G1Brush, 0.0f,G1j);
                         G1j += 20;
                     }
 
@@ -87,8 +85,7 @@ namespace cgview
                         // One line per entry, as for the title.
                         CNT = vs.MemoText.Count();
                     }
-                    int Hight = CNT * 20 + 10;
-                    pictMemo.Height = Hight;
+                    pictMemo.Height = CNT * 20 + 10;
                     pictMemo.Width = 300;
                     Bitmap B1 = new Bitmap(pictMemo.Width, pictMemo.Height);
 
@@ -100,8 +97,7 @@ namespace cgview
                     int G1j = 0;
                     for (int j = 0; j < vs.MemoText.Count(); j++)
                     {
-                        string Buf1 = vs.MemoText[j];
-                        G1.DrawString(Buf1, G1Font, G1Brush, 0.0f, (float)G1j);
+                        G1.DrawString(vs.MemoText[j], G1Font, G1Brush, 0.0f, G1j);
                         G1j += 20;
                     }
                     G1.Dispose();
@@ -145,7 +141,7 @@ namespace cgview
         {
             try
             {
-                if(settinFormShow == true) fmSetting.Close();
+                if(settingFormShow == true) fmSetting.Close();
                 openPicFileDialog.InitialDirectory = picpath;
                 openPicFileDialog.FileName = "";
                 //画像ファイル選択ダイアログの表示
@@ -506,8 +502,7 @@ namespace cgview
                         }
                         for (int i = 0; i < ep.Count; i++)
                         {
-                            telroVex.Utility.Zone Z1 = ep[i];
-                            zns.Add(Z1);
+                            zns.Add(ep[i]);
                         }
                     }
                     else
@@ -529,8 +524,7 @@ namespace cgview
                         }
                         for (int i = 0; i < ep.Count; i++)
                         {
-                            telroVex.Utility.Zone Z1 = ep[i];
-                            zns.Add(Z1);
+                            zns.Add(ep[i]);
                         }
                     }
                     else
@@ -558,7 +552,7 @@ namespace cgview
         {
             try
             {
-                if (settinFormShow == true) fmSetting.Close();
+                if (settingFormShow == true) fmSetting.Close();
                 if (FileName.Trim() != "")
                 {
                     ep = new EGSPict();
@@ -744,9 +738,7 @@ namespace cgview
 
         private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            System.Reflection.Assembly ThisExe;
-            ThisExe = System.Reflection.Assembly.GetEntryAssembly();
-            string path = System.IO.Path.GetDirectoryName(ThisExe.Location);
+            string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
 
             // The view is saved to a bitmap beside the executable and read back. The page is then
             // scaled by the smaller of the two ratios so it keeps its aspect and fits inside the
@@ -760,8 +752,8 @@ namespace cgview
             double heightRatio, widthRatio, h;
             int d1, d2;
 
-            heightRatio = pageHeight / (double)im.Height;
-            widthRatio = pageWidth / (double)im.Width;
+            heightRatio = pageHeight / im.Height;
+            widthRatio = pageWidth / im.Width;
             h = heightRatio;
             if (widthRatio < h)
             {
@@ -769,8 +761,8 @@ namespace cgview
             }
             // Example: a 1000×800 image on a 700×500 margin gives ratios of 0.7 and 0.625. The
             // smaller one, 0.625, is used, so the image is drawn at 625×500.
-            d1 = (int)(h * (int)im.Height);
-            d2 = (int)(h * (int)im.Width);
+            d1 = (int)(h * im.Height);
+            d2 = (int)(h * im.Width);
 
             e.Graphics.DrawImage(im,
                                  e.MarginBounds.X, e.MarginBounds.Y,
@@ -821,9 +813,9 @@ namespace cgview
             // rotation before the view is redrawn. The order matters because matrix products do
             // not commute.
             Matrix4d matRotX = Matrix4d.RotateX(0.02);
-            Matrix4d matRotY = Matrix4d.RotateZ(0.02);
+            Matrix4d matRotZ = Matrix4d.RotateZ(0.02);
             glc.matRotate = Matrix4d.Mult(glc.matRotate, matRotX);
-            glc.matRotate = Matrix4d.Mult(glc.matRotate, matRotY);
+            glc.matRotate = Matrix4d.Mult(glc.matRotate, matRotZ);
             glc.Refresh();
         }
     }

@@ -139,7 +139,7 @@ namespace cgview
             {
                 // Wraps the failure with the file name in the message language and rethrows to the
                 // caller.
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     throw (new Exception(string.Format("画像ファイル({0})の書込みでエラーが発生しました\n\n{1}",
                         Path.GetFileName(fName), ex.ToString())));
@@ -182,7 +182,7 @@ namespace cgview
                 MessageBox.Show("Non saved data");
             }
         }
-        private void slot11Save_Click(object sender, EventArgs e)
+        private void slot1Save_Click(object sender, EventArgs e)
         {
             EyeSave(1);
         }
@@ -420,22 +420,20 @@ namespace cgview
             Bitmap mem = null;
             try
             {
-                BitmapData outputRedData;
+                BitmapData outputData;
                 string ext;
                 String fType;
 
-                Size cSize = glc.ClientSize;
-
                 //描画領域のサイズからビットマップを作成する
-                mem = new Bitmap(cSize.Width, glc.ClientSize.Height);
+                mem = new Bitmap(glc.ClientSize.Width, glc.ClientSize.Height);
                 // The locked rectangle is the client rectangle, so the bitmap size taken from
                 // ClientSize must match it or LockBits throws.
-                outputRedData = mem.LockBits(glc.ClientRectangle, ImageLockMode.WriteOnly,
+                outputData = mem.LockBits(glc.ClientRectangle, ImageLockMode.WriteOnly,
                     System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 // OpenGL returns rows bottom-up; Bgra bytes land in the same in-memory order as
                 // Format32bppArgb on little-endian Windows, so no channel swap is needed.
-                GL.ReadPixels(0, 0, glc.ClientSize.Width, glc.ClientSize.Height, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, outputRedData.Scan0);
-                mem.UnlockBits(outputRedData);
+                GL.ReadPixels(0, 0, glc.ClientSize.Width, glc.ClientSize.Height, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, outputData.Scan0);
+                mem.UnlockBits(outputData);
                 // Rotate180FlipX amounts to a vertical flip, turning the bottom-up OpenGL rows
                 // into the top-down order a Bitmap expects.
                 mem.RotateFlip(RotateFlipType.Rotate180FlipX);
@@ -636,8 +634,7 @@ namespace cgview
                 }
                 for (int i = 0; i < ep.Count(); i++)
                 {
-                    var zn = ep[i];
-                    zns.Add(zn);
+                    zns.Add(ep[i]);
                 }
             }
             else
@@ -659,9 +656,9 @@ namespace cgview
 
             // The flag keeps a single settings window; later clicks bring the existing one back
             // instead of creating another.
-            if (settinFormShow == false)
+            if (settingFormShow == false)
             {
-                settinFormShow = true;
+                settingFormShow = true;
                 this.fmSetting = new FmSetting();
                 fmSetting.rootForm = this;
                 fmSetting.setForm(vs);
@@ -685,7 +682,7 @@ namespace cgview
         {
             try
             {
-                if (Language_Japnanes)
+                if (Language_Japanese)
                 {
                     // The help file is looked up next to the executable, with a separate file per
                     // language.

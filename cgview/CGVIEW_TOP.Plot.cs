@@ -140,7 +140,7 @@ namespace cgview {
             for (int i = 1; i < zf.Count(); i++) {
                 // r starts at 254 and is lowered once for every other positive entry, so each such
                 // surface gets its own reference value.
-                int r = (int)(255 - 1);
+                int r = 255 - 1;
 
                 //Zbufferを基準面で満たす
                 GL.ClearStencil(255);
@@ -280,8 +280,8 @@ namespace cgview {
                                     // time lies inside [timeNow, timeNext] when a window is set.
                                     if (pi_s.Count == 1) {
                                         if (this.timeNext > 0) {
-                                            double multiBirth = pi_s[0].LifeTime;
-                                            if (multiBirth >= this.timeNow && multiBirth <= this.timeNext) {
+                                            double pointTime = pi_s[0].LifeTime;
+                                            if (pointTime >= this.timeNow && pointTime <= this.timeNext) {
                                                 plotPoint(pi_s[0]);
                                             }
                                         } else {
@@ -295,9 +295,7 @@ namespace cgview {
                                             for (int j = 1; j < pi_s.Count; j++) {
                                                 ParticleInfo pi = pi_s[j - 1];
                                                 ParticleInfo pi2 = pi_s[j];
-                                                Vector3d ps = pi.p;
-                                                Vector3d pe = pi2.p;
-                                                plotsToLine(pi, pi2, ps, pe);
+                                                plotsToLine(pi, pi2, pi.p, pi2.p);
                                             }
                                         } else {
                                             //直線の始点終点を時間ステップを考慮して調整
@@ -398,9 +396,7 @@ namespace cgview {
                                                     for (int j = 1; j < pi_s2.Count; j++) {
                                                         ParticleInfo pi3 = pi_s2[j - 1];
                                                         ParticleInfo pi4 = pi_s2[j];
-                                                        Vector3d ps2 = pi3.p;
-                                                        Vector3d pe2 = pi4.p;
-                                                        plotsToLine(pi3, pi4, ps2, pe2);
+                                                        plotsToLine(pi3, pi4, pi3.p, pi4.p);
                                                     }
                                                 }
                                             }
@@ -466,7 +462,7 @@ namespace cgview {
                 //ポイントサイズを設定
                 GL.PointSize((float)(Gsp.Width * pi.Weight));
                 //色を設定
-                GL.Color3((Color)Gsp.Color);
+                GL.Color3(Gsp.Color);
                 //描く
                 this.glc.glPoint(pi.p);
                 //ポイントサイズを戻す
@@ -497,7 +493,7 @@ namespace cgview {
                     }
                 }
                 SetLine(1, Gsp.LineType, (float)(Gsp.Width * pi.Weight));
-                GL.Color3((Color)Gsp.Color);
+                GL.Color3(Gsp.Color);
                 this.glc.glLine(ps, pe);
 
                 UnSetLine();
@@ -518,7 +514,7 @@ namespace cgview {
 
         private void UnSetLine() {
             // Restores the defaults changed by SetLine, so each segment sets its own style.
-            GL.LineWidth((float)1);
+            GL.LineWidth(1.0f);
             GL.Disable(EnableCap.LineStipple);
         }
     }
